@@ -1,0 +1,231 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Level manager for the two-dish fish and kabab scene. It completes when both flags read "done".
+/// </summary>
+public class fishKababUiManager : MonoBehaviour
+{
+	private sound_ui soundObj;
+	
+   public Text uiCoinText;
+    public Text cmpltCoinText;
+    public Text failCoinText;
+    public Text pauseCoinText;
+
+	public GameObject lastToshow;
+
+	public GameObject dialogText;
+
+    public GameObject sidebar;
+    public GameObject clock;
+    public Button[] recipesButton;
+    public GameObject[] recipesObjs;
+
+    bool end;
+    public bool complete;
+public GameObject MakeRoti;
+public GameObject bakeRoti;
+public GameObject bakeRotiObj;
+public GameObject makerotiObj;
+
+public GameObject pausePanel;
+    public Button pause;
+    public Button p_resume;
+    public Button p_home;
+    
+    public GameObject failPnael;
+    public Button f_tryAgain;
+    public Button f_Home;
+    
+    public GameObject completepanel;
+    public Button c_Next;
+    public Button c_Home;
+
+public GameObject uiPanel;
+
+    //Script Reference
+    fishKababLvlTimer ltObj;
+    selectLevel lvlObj;
+
+    void Awake()
+    {
+		soundObj = FindObjectOfType<sound_ui>();	
+        uiCoinText.text = PlayerPrefs.GetInt("playerCoins", 0).ToString();
+
+        // Both flags are reset on load, so a reload never starts with a dish already counted as
+        // finished.
+        PlayerPrefs.SetString("fish","notDone");
+        PlayerPrefs.SetString("kabab","notDone");
+        
+        if(recipesButton.Length > 1)
+        {
+            sidebar.SetActive(true);
+            recipesObjs[0].SetActive(true);
+        }
+        
+    }
+    void Start()
+    {
+        lvlObj = FindObjectOfType<selectLevel>();
+        ltObj = FindObjectOfType<fishKababLvlTimer>();
+
+        pause.onClick.AddListener(onPause);
+        p_resume.onClick.AddListener(onResume);
+        p_home.onClick.AddListener(onHome);
+
+        f_tryAgain.onClick.AddListener(onTryAgain);
+        f_Home.onClick.AddListener(onHome);
+
+        c_Home.onClick.AddListener(onHome);
+        c_Next.onClick.AddListener(onNext);
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // end latches, so showEnd is scheduled only once even though Update checks every frame.
+        if(!end && PlayerPrefs.GetString("fish","notDone") == "done" && PlayerPrefs.GetString("kabab","notDone") == "done")
+        {
+            end = true;
+            complete = true;
+			
+			Invoke("showEnd",2.5f);
+
+        }
+        if(complete)
+        {
+            soundObj.playCoinSound();
+
+            int cc = PlayerPrefs.GetInt("playerCoins",0);
+            // Adds 1000 coins in one frame; only the final total is drawn and saved.
+            for(int i=0;i<1000;i++)
+            {
+                cc++;
+                uiCoinText.text = cc.ToString();
+            }
+            PlayerPrefs.SetInt("playerCoins",cc);
+            complete = false;
+        }
+    }
+
+    public void onPause()
+    {
+        soundObj.playButtonSound();
+        pausePanel.SetActive(true);
+        pauseCoinText.text = PlayerPrefs.GetInt("playerCoins",0).ToString();
+        // The level timer is not stopped here. Its WaitForSeconds uses scaled time, so a time
+        // scale of 0 holds it.
+        Time.timeScale = 0;
+    }
+
+    public void onResume()
+    {
+        pausePanel.SetActive(false);
+
+      
+
+        Time.timeScale = 1;
+        soundObj.playButtonSound();
+    }
+
+    public void onComplete()
+    {
+        soundObj.playWinSound();
+        completepanel.SetActive(true);
+        cmpltCoinText.text = PlayerPrefs.GetInt("playerCoins",0).ToString();
+		// The ad is shown together with the complete panel.
+		DorbeVan.ShowUnityAd();
+    }
+    
+
+    public void onFail()
+    {
+        // A timer expiry after completion has started shows no fail panel. The ad still runs.
+        if(!end)
+        {
+            soundObj.playFailSound();
+            failPnael.SetActive(true);
+            failCoinText.text = PlayerPrefs.GetInt("playerCoins",0).ToString();
+            Time.timeScale = 0;
+        }
+
+         DorbeVan.ShowUnityAd();
+    }
+
+    public void onTryAgain()
+    {
+        // The time scale is reset before reloading, because it persists across scene loads.
+        Time.timeScale =1;
+	    soundObj.playButtonSound();
+        SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
+    }
+
+    public void onRecp(int val)
+    {
+        soundObj.playButtonSound();
+        for (int i = 0; i < recipesObjs.Length; i++)
+        {
+            recipesObjs[i].SetActive(false);
+        }
+        recipesObjs[val].SetActive(true);
+        
+    }
+    
+	public void onRotiBaking()
+	{
+	bakeRotiObj.SetActive(true);
+	makerotiObj.SetActive(false);
+    bakeRoti.SetActive(false);
+	}
+	public void showBakingOption()
+	{
+	bakeRoti.SetActive(true);
+	}
+    public void onNext()
+    {
+        soundObj.playButtonSound();
+        // LoadScene takes effect at the end of the frame, so the level increment below still runs
+        // in this scene.
+        SceneManager.LoadScene("karahiPrawn");
+        int lvl = PlayerPrefs.GetInt("level");
+        lvl++;
+        lvlObj.OnlvlSelect(lvl);
+    }
+    public void onHome()
+    {
+        Time.timeScale = 1;
+	    soundObj.playButtonSound();
+        
+        SceneManager.LoadScene("playScene");
+	
+    }
+
+    public void showText(string dialog)
+    {
+        dialogText.SetActive(true);
+        dialogText.GetComponent<Text>().text = dialog;
+        dialogText.GetComponent<fadeText>().startFade();
+    }
+
+    public void showBakeTimer()
+    {
+        clock.GetComponent<Image>().enabled = true;
+         // Only the clock image and its first child are shown here; no bake timer is started.
+         clock.transform.GetChild(0).gameObject.SetActive(true);
+    }
+
+    public void showEnd()
+    {
+        for (int i = 0; i < recipesObjs.Length; i++)
+        {
+            recipesObjs[i].SetActive(false);
+        }
+        uiPanel.SetActive(false);
+        lastToshow.SetActive(true);
+        // 2.5 s after showEnd, which is 5 s after both dishes were done.
+        Invoke("onComplete",2.5f);
+    }
+}

@@ -1,0 +1,63 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Level timer that fills the slider from 0 to 1 over total seconds, then calls onFail on the
+/// fish-prawn manager.
+/// </summary>
+public class fishPrawnLvlTimer : MonoBehaviour
+{
+    fishPrawnUiManager uiObj;
+    Slider val;
+    float count,total;
+    public float timeVal;
+    // Start is called before the first frame update
+    void Start()
+    {
+            uiObj = FindObjectOfType<fishPrawnUiManager>();
+            val = gameObject.GetComponent<Slider>();
+
+            StartMCQTimer();
+    }
+    public void StartMCQTimer()
+    {
+        StartCoroutine("StartTimer",timeVal);
+    }
+    IEnumerator StartTimer(int timeInSeconds)
+	{
+        total =timeInSeconds;
+        // count persists across restarts. With total 120 and count 30, the slider shows 0.25.
+        while(count < total)
+        {
+            count++;
+            val.value = count/total;
+            yield return new WaitForSeconds(1f);
+        }
+
+        OnTimeRanOut();
+    }
+    
+     void OnTimeRanOut()
+     {
+        StopCoroutine("StartTimer");
+        uiObj.onFail();
+     }
+     public void OnGamePause()
+     {
+        // Stopping by name only matches a coroutine that was started by its string name.
+        StopCoroutine("StartTimer");
+     }
+     public void OnGameResume()
+     {
+        StartCoroutine("StartTimer",timeVal);
+     }
+
+     public void onContinue(float timeToAdd)
+     {
+          // Adds timeToAdd to the limit and keeps count. With 60 + 60 and count 60, the slider
+          // drops to 0.5.
+          StartCoroutine("StartTimer",timeToAdd + total);
+     }
+}

@@ -1,0 +1,67 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Fills a slider from 0 to 1 over timeVal seconds, one step per second, and fails the level when
+/// it is full.
+/// </summary>
+public class karahiKababLvlTimer : MonoBehaviour
+{
+    
+    // Start is called before the first frame update
+    karahiKababUiManager uiObj;
+    float count;
+    float total;
+    Slider val;
+    public float timeVal;
+    void Start()
+    {
+        uiObj = FindObjectOfType<karahiKababUiManager>();
+        val = gameObject.GetComponent<Slider>();
+        StartMCQTimer();
+    }
+    //count down
+    public void StartMCQTimer()
+    {
+        StartCoroutine("StartTimer", timeVal);
+    }
+    /// <summary>
+    /// timeVal is a float passed by name to an int parameter.
+    /// </summary>
+    IEnumerator StartTimer(int timeInSeconds)
+    {
+        total = timeInSeconds;
+        // count is never reset, so each restart continues filling from where it stopped, e.g. 30
+        // of 60 gives 0.5.
+        while (count < total)
+        {
+            count++;
+            val.value = count / total;
+            yield return new WaitForSeconds(1f);
+        }
+        OnTimeRanOut();
+    }
+
+    void OnTimeRanOut()
+    {
+        StopCoroutine("StartTimer");
+        uiObj.onFail();
+    }
+    public void OnGamePause()
+    {
+        StopCoroutine("StartTimer");
+    }
+    public void OnGameResume()
+    {
+        StartCoroutine("StartTimer", timeVal);
+    }
+
+    public void onContinue(float timeToAdd)
+    {
+        // Raises the limit to the old total plus the added seconds, so the slider resumes below
+        // full, e.g. count 60 with total 60 plus 20 shows 0.75.
+        StartCoroutine("StartTimer", (timeToAdd + total));
+    }
+}

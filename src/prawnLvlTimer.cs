@@ -1,0 +1,57 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Level countdown shown on a slider; when it fills, the prawn screen reports failure.
+/// </summary>
+public class prawnLvlTimer : MonoBehaviour {
+	prawnUiManager uiObj;
+	private float count;
+	private float total;
+	Slider val;
+	public float timeVal;
+	// Use this for initialization
+	void Start () {
+		uiObj = FindObjectOfType<prawnUiManager>();
+		val = gameObject.GetComponent<Slider>();
+		StartMCQTimer ();
+	}
+
+	public void StartMCQTimer(){
+		StartCoroutine ("StartTimer",timeVal);
+
+	}
+
+	/// <summary>
+	/// count persists between runs, so pausing and resuming keeps the progress already made.
+	/// </summary>
+	IEnumerator StartTimer(int timeInSeconds ){
+		total = (int)timeInSeconds;
+		while(count < total){
+			count = count+1 ;
+			val.value = count/total;
+			yield return new WaitForSeconds (1);
+		}
+		OnTimeRanOut ();
+	}
+
+	void OnTimeRanOut(){
+		StopCoroutine ("StartTimer");
+		uiObj.onFail ();
+	}
+
+	public void OnGamePause(){
+		StopCoroutine ("StartTimer");
+	}
+
+	public void OnGameResume(){
+		// Resuming reuses count, so the full timeVal is not granted again.
+		StartCoroutine("StartTimer", timeVal);
+	}
+
+	public void onContinue(float timeToAdd) {
+		StartCoroutine("StartTimer",timeToAdd+total);
+	}
+}
