@@ -24,13 +24,12 @@ public class slushCakeLvlTimer : MonoBehaviour {
 
 	public void StartMCQTimer ()
 	{
-		// The string form is used so StopCoroutine("StartTimer") can stop it; a float timeVal is
-		// passed to an int parameter.
+		// The string form is used so StopCoroutine("StartTimer") can stop it.
 		StartCoroutine ("StartTimer", timeVal);
 	}
 
 	//Timer
-	IEnumerator StartTimer (int timeInSeconds) {
+	IEnumerator StartTimer (float timeInSeconds) {
 		total = (float)timeInSeconds;
 		// count is not reset, so a restart continues from where it stopped; with timeVal 0 the
 		// loop is skipped and the level fails at once.

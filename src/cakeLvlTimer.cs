@@ -22,13 +22,12 @@ public class cakeLvlTimer : MonoBehaviour
 
     public void StartMCQTimer()
     {
-        // Started by name so StopCoroutine("StartTimer") can stop it; timeVal is a float passed to
-        // an int parameter.
+        // Started by name so StopCoroutine("StartTimer") can stop it.
         StartCoroutine("StartTimer", timeVal);
     }
 
 
-    IEnumerator StartTimer(int timeInSeconds)
+    IEnumerator StartTimer(float timeInSeconds)
     {
         total = timeInSeconds;
        

@@ -26,7 +26,7 @@ public class ckpLvlTimer : MonoBehaviour
     }
 
 
-    IEnumerator StartTimer(int timeInSeconds)
+    IEnumerator StartTimer(float timeInSeconds)
     {
         total = timeInSeconds;
        

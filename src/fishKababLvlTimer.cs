@@ -25,7 +25,7 @@ public class fishKababLvlTimer : MonoBehaviour
     {
         StartCoroutine("StartTimer",timeVal);
     }
-    IEnumerator StartTimer(int timeInSeconds)
+    IEnumerator StartTimer(float timeInSeconds)
 	{
         total =timeInSeconds;
         // count is never reset, so a restart continues from where the fill stopped. With total 60

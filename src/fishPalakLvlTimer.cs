@@ -25,7 +25,7 @@ public class fishPalakLvlTimer : MonoBehaviour
     {
         StartCoroutine("StartTimer",timeVal);
     }
-    IEnumerator StartTimer(int timeInSeconds)
+    IEnumerator StartTimer(float timeInSeconds)
 	{
         total =timeInSeconds;
         // count carries over between restarts. With total 90 and count 45, the slider reads 0.5.

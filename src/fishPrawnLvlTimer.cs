@@ -25,7 +25,7 @@ public class fishPrawnLvlTimer : MonoBehaviour
     {
         StartCoroutine("StartTimer",timeVal);
     }
-    IEnumerator StartTimer(int timeInSeconds)
+    IEnumerator StartTimer(float timeInSeconds)
 	{
         total =timeInSeconds;
         // count persists across restarts. With total 120 and count 30, the slider shows 0.25.

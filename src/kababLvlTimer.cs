@@ -22,7 +22,7 @@ public class kababLvlTimer : MonoBehaviour
     public void StartMCQTimer() {
         StartCoroutine("StartTimer", timeVal);
     }
-    IEnumerator StartTimer(int timeInSeconds) {
+    IEnumerator StartTimer(float timeInSeconds) {
         total = timeInSeconds;
         // count is never reset, so a restart continues from the elapsed seconds. With total 60 and
         // count 30, the slider shows 0.5.

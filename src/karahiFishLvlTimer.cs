@@ -22,7 +22,7 @@ public class karahiFishLvlTimer : MonoBehaviour
     public void StartMCQTimer() {
         StartCoroutine("StartTimer", timeVal);
     }
-    IEnumerator StartTimer(int timeInSeconds) {
+    IEnumerator StartTimer(float timeInSeconds) {
         total = timeInSeconds;
         // count persists across restarts, so a resume continues from the elapsed time. For
         // example, 45 of 90 seconds shows 0.5.

@@ -25,11 +25,10 @@ public class karahiLvlTimer : MonoBehaviour
 
     public void StartMCQTimer()
     {
-        // timeVal is a float, but StartTimer takes an int.
         StartCoroutine("StartTimer",timeVal);
     }
 
-    private IEnumerator StartTimer(int timeInSeconds)
+    private IEnumerator StartTimer(float timeInSeconds)
     {
         total = timeInSeconds;
 

@@ -26,10 +26,7 @@ public class karahiPrawnLvlTimer : MonoBehaviour
     {
         StartCoroutine("StartTimer", timeVal);
     }
-    /// <summary>
-    /// timeVal is a float passed by name to an int parameter.
-    /// </summary>
-    IEnumerator StartTimer(int timeInSeconds)
+    IEnumerator StartTimer(float timeInSeconds)
     {
         total = timeInSeconds;
         // count is never reset, so a restart continues filling from where it stopped, e.g. 30 of

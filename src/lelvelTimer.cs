@@ -28,7 +28,7 @@ public class lelvelTimer : MonoBehaviour
         StartCoroutine("StartTimer",timeVal);
     }
 
-    private IEnumerator StartTimer(int timeInSeconds)
+    private IEnumerator StartTimer(float timeInSeconds)
     {
         total = timeInSeconds;
 

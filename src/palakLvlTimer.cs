@@ -27,7 +27,7 @@ public class palakLvlTimer : MonoBehaviour {
         StartCoroutine("StartTimer", timeVal);
     }
 
-    IEnumerator StartTimer(int timeInSeconds) {
+    IEnumerator StartTimer(float timeInSeconds) {
         total = timeInSeconds;
         // count persists across restarts, so resuming continues the fill. With timeVal 60, after
         // 15 ticks the slider value is 0.25.

@@ -26,7 +26,7 @@ public class pfkLvlTimer : MonoBehaviour {
         StartCoroutine("StartTimer", timeVal);
     }
 
-    IEnumerator StartTimer(int timeInSeconds) {
+    IEnumerator StartTimer(float timeInSeconds) {
         total = timeInSeconds;
         // count is kept between restarts. With timeVal 60, 30 ticks give a value of 0.5.
         while (count < total) {

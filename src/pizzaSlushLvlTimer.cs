@@ -28,7 +28,7 @@ public class pizzaSlushLvlTimer : MonoBehaviour {
 	/// count is kept between runs, so resuming continues from where it stopped, e.g. 30 of 60 gives
 	/// a slider at 0.5.
 	/// </summary>
-	IEnumerator StartTimer(int timeInSeconds ){
+	IEnumerator StartTimer(float timeInSeconds ){
 		total = (int)timeInSeconds;
 		while(count < total){
 			count = count+1 ;

@@ -65,7 +65,7 @@ public class playSceneManager : MonoBehaviour
 
     void onOptions()
     {
-       
+        sound_bj.playButtonSound();
     }
 
     void onCredits()

@@ -27,7 +27,7 @@ public class prawnLvlTimer : MonoBehaviour {
 	/// <summary>
 	/// count persists between runs, so pausing and resuming keeps the progress already made.
 	/// </summary>
-	IEnumerator StartTimer(int timeInSeconds ){
+	IEnumerator StartTimer(float timeInSeconds ){
 		total = (int)timeInSeconds;
 		while(count < total){
 			count = count+1 ;

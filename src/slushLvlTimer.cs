@@ -27,7 +27,7 @@ public class slushLvlTimer : MonoBehaviour {
 	/// <summary>
 	/// count is kept between runs, so a resume continues the progress already made.
 	/// </summary>
-	IEnumerator StartTimer(int timeInSeconds ){
+	IEnumerator StartTimer(float timeInSeconds ){
 		total = (int)timeInSeconds;
 		while(count < total){
 			count = count+1 ;

@@ -15,6 +15,6 @@ public class sound_lvlSelection : MonoBehaviour {
 
     public void playButtonSound()
     {
-
+        audio_s.PlayOneShot(buttonSound);
     }
 }

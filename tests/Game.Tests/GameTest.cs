@@ -1,0 +1,45 @@
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// The engine stand-in is one static world, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts each test from nothing, with the example's scene layouts and the console captured.
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+    readonly TextWriter console = Console.Out;
+    protected readonly StringWriter output = new StringWriter();
+
+    protected GameTest()
+    {
+        Player.Reset();
+        Console.SetOut(output);
+        SceneManager.sceneLoaded += (scene, mode) => Scenes.Build(scene.name);
+    }
+
+    public void Dispose()
+    {
+        Console.SetOut(console);
+    }
+
+    protected static void Load(string sceneName)
+    {
+        SceneManager.LoadScene(sceneName);
+        Player.Frame();
+    }
+
+    protected static string Scene()
+    {
+        return SceneManager.GetActiveScene().name;
+    }
+
+    protected static T Find<T>(string name)
+    {
+        return GameObject.Find(name).GetComponent<T>();
+    }
+}
