@@ -150,7 +150,7 @@ namespace UnityEngine
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
         {
             RaycastHit2D hit = new RaycastHit2D();
-            foreach (Collider2D c in Player.Colliders2D())
+            foreach (Collider2D c in Player.Colliders<Collider2D>())
             {
                 if (!Player.Holds(c.Center, c.Size, origin))
                     continue;

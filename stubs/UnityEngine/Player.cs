@@ -288,25 +288,14 @@ namespace UnityEngine
             invocations.Add(new Invocation { owner = owner, method = method, due = clock + time });
         }
 
-        internal static List<Collider2D> Colliders2D()
+        // The enabled colliders of type T on active objects, in creation order.
+        internal static List<T> Colliders<T>() where T : Component
         {
-            List<Collider2D> all = new List<Collider2D>();
+            List<T> all = new List<T>();
             foreach (GameObject go in objects)
-                if (go.activeInHierarchy)
-                    foreach (Component c in go.components)
-                        if (c is Collider2D c2 && c2.enabled)
-                            all.Add(c2);
-            return all;
-        }
-
-        static List<Collider> Colliders3D()
-        {
-            List<Collider> all = new List<Collider>();
-            foreach (GameObject go in objects)
-                if (go.activeInHierarchy)
-                    foreach (Component c in go.components)
-                        if (c is Collider c3 && c3.enabled)
-                            all.Add(c3);
+                foreach (Component c in go.components)
+                    if (c is T found && Live(c))
+                        all.Add(found);
             return all;
         }
 
@@ -330,12 +319,12 @@ namespace UnityEngine
         static void Triggers()
         {
             List<(Component, Component)> now = new List<(Component, Component)>();
-            List<Collider> c3 = Colliders3D();
+            List<Collider> c3 = Colliders<Collider>();
             for (int i = 0; i < c3.Count; i++)
                 for (int j = i + 1; j < c3.Count; j++)
                     if (c3[i].gameObject != c3[j].gameObject && Overlap(c3[i].Center, c3[i].Size, c3[j].Center, c3[j].Size))
                         now.Add((c3[i], c3[j]));
-            List<Collider2D> c2 = Colliders2D();
+            List<Collider2D> c2 = Colliders<Collider2D>();
             for (int i = 0; i < c2.Count; i++)
                 for (int j = i + 1; j < c2.Count; j++)
                     if (c2[i].gameObject != c2[j].gameObject && Overlap(c2[i].Center, c2[i].Size, c2[j].Center, c2[j].Size))
@@ -377,10 +366,10 @@ namespace UnityEngine
                 return;
             Vector2 point = cam.ScreenToWorldPoint(Input.mousePosition);
             HashSet<Component> now = new HashSet<Component>();
-            foreach (Collider c in Colliders3D())
+            foreach (Collider c in Colliders<Collider>())
                 if (Holds(c.Center, c.Size, point))
                     now.Add(c);
-            foreach (Collider2D c in Colliders2D())
+            foreach (Collider2D c in Colliders<Collider2D>())
                 if (Holds(c.Center, c.Size, point))
                     now.Add(c);
             foreach (Component c in now)
