@@ -115,7 +115,7 @@ public void voucher()
     {
         // The level counts as finished only when these three flags read "done". The end flag
         // latches, so this block runs once per scene load.
-        if(!end && PlayerPrefs.GetString("karahi","notDone") == "done" && PlayerPrefs.GetString("cake","notDone") == "done" && PlayerPrefs.GetString("prawn","notDone") == "done")
+        if(!end && PlayerPrefs.GetString("karahi","notDone") == "done" && PlayerPrefs.GetString("cake","notDone") == "done" && PlayerPrefs.GetString("kabab","notDone") == "done")
         {
             end = true;
             complete = true;

@@ -138,6 +138,14 @@ public GameObject uiPanel;
         cmpltCoinText.text = PlayerPrefs.GetInt("playerCoins",0).ToString();
 		// The ad is shown together with the complete panel.
 		DorbeVan.ShowUnityAd();
+
+        // levelUnlocker goes up by one per win, up to 20.
+        if (PlayerPrefs.GetInt("levelUnlocker") < 20)
+        {
+            int xx = PlayerPrefs.GetInt("levelUnlocker");
+            xx++;
+            PlayerPrefs.SetInt("levelUnlocker", xx);
+        }
     }
     
 

@@ -134,7 +134,14 @@ public GameObject uiPanel;
         soundObj.playWinSound();
         completepanel.SetActive(true);
         cmpltCoinText.text = PlayerPrefs.GetInt("playerCoins",0).ToString();
-       
+
+        // levelUnlocker goes up by one per win, up to 20.
+        if (PlayerPrefs.GetInt("levelUnlocker") < 20)
+        {
+            int xx = PlayerPrefs.GetInt("levelUnlocker");
+            xx++;
+            PlayerPrefs.SetInt("levelUnlocker", xx);
+        }
     }
     
 

@@ -10,6 +10,7 @@ using UnityEngine.UI;
 public class fishPrawnLvlTimer : MonoBehaviour
 {
     fishPrawnUiManager uiObj;
+    fishPrawnUiManagerfish1 uiObj1;
     Slider val;
     float count,total;
     public float timeVal;
@@ -17,6 +18,7 @@ public class fishPrawnLvlTimer : MonoBehaviour
     void Start()
     {
             uiObj = FindObjectOfType<fishPrawnUiManager>();
+            uiObj1 = FindObjectOfType<fishPrawnUiManagerfish1>();
             val = gameObject.GetComponent<Slider>();
 
             StartMCQTimer();
@@ -42,7 +44,11 @@ public class fishPrawnLvlTimer : MonoBehaviour
      void OnTimeRanOut()
      {
         StopCoroutine("StartTimer");
-        uiObj.onFail();
+        // Level 4 ("fishPrawn 1") runs the same timer with its own manager.
+        if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "fishPrawn 1")
+            uiObj1.onFail();
+        else
+            uiObj.onFail();
      }
      public void OnGamePause()
      {
@@ -51,6 +57,7 @@ public class fishPrawnLvlTimer : MonoBehaviour
      }
      public void OnGameResume()
      {
+        StopCoroutine("StartTimer");
         StartCoroutine("StartTimer",timeVal);
      }
 

@@ -163,7 +163,7 @@ public class karahiKababUiManager : MonoBehaviour
     {
         soundObj.playButtonSound();
         // The level number is passed on after the load call, which takes effect on a later frame.
-        SceneManager.LoadScene("karahiMaking");
+        SceneManager.LoadScene("KarahiMaking");
         int currentLevelNo = PlayerPrefs.GetInt("level");
         currentLevelNo++;
         lvlObj.OnlvlSelect(currentLevelNo);

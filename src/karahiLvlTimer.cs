@@ -57,6 +57,7 @@ public class karahiLvlTimer : MonoBehaviour
     }
     public void OnGameResume()
     {
+        StopCoroutine("StartTimer");
         StartCoroutine("StartTimer", timeVal);
     }
 

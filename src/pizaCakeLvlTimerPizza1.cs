@@ -5,18 +5,18 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Countdown slider that fills from 0 to 1 once a second and fails the level through
-/// pizaCakeUiManager when full.
+/// pizaCakeUiManagerPizza1 when full.
 /// </summary>
 public class pizaCakeLvlTimerPizza1 : MonoBehaviour
 {
-     pizaCakeUiManager uiObj;
+     pizaCakeUiManagerPizza1 uiObj;
     float count = 0;
     float total;
     Slider val;
     public float timeVal;
     void Start()
     {
-        uiObj = FindObjectOfType<pizaCakeUiManager>();
+        uiObj = FindObjectOfType<pizaCakeUiManagerPizza1>();
         val = this.gameObject.GetComponent<Slider>();
         StartMCQTimer();
     }

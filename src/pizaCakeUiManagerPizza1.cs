@@ -44,7 +44,7 @@ public class pizaCakeUiManagerPizza1 : MonoBehaviour
     public Button c_Home;
     public GameObject uiPanel;
     //Some global varibales..
-    pizaCakeLvlTimer ltObj;
+    pizaCakeLvlTimerPizza1 ltObj;
     selectLevel lvlObj;
     public GameObject voucherpannel;
 
@@ -68,7 +68,7 @@ public class pizaCakeUiManagerPizza1 : MonoBehaviour
     private void Start()
     {
         lvlObj = FindObjectOfType<selectLevel>();
-        ltObj = FindObjectOfType<pizaCakeLvlTimer>();
+        ltObj = FindObjectOfType<pizaCakeLvlTimerPizza1>();
 
         pause.onClick.AddListener(onPause);
         p_resume.onClick.AddListener(onResume);

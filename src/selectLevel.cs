@@ -42,8 +42,10 @@ public class selectLevel : MonoBehaviour
         next.onClick.AddListener(OnNext);
         prev.onClick.AddListener(OnPrevious);
 
-        // levelUnlocker defaults to 1, meaning only level 1 is open. Each pass marks level i+1 as
-        // done and opens level i+2, so buttons must hold at least levelUnlocker entries.
+        // levelUnlocker defaults to 1, meaning only level 1 is open; the default is stored so the
+        // level screens count on from it. Each pass marks level i+1 as done and opens level i+2, so
+        // buttons must hold at least levelUnlocker entries.
+        PlayerPrefs.SetInt("levelUnlocker", PlayerPrefs.GetInt("levelUnlocker", 1));
         int index = PlayerPrefs.GetInt("levelUnlocker", 1) - 1;
         for(int i = 0; i < index; i++)
         {
@@ -92,7 +94,7 @@ public class selectLevel : MonoBehaviour
         }
         else if (val == 6)
         {
-            SceneManager.LoadScene("karahiMaking");
+            SceneManager.LoadScene("KarahiMaking");
         }
         else if (val == 7)
         {

@@ -94,7 +94,12 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new()
         {
-            T c = new T();
+            return (T)AddComponent(typeof(T));
+        }
+
+        public Component AddComponent(System.Type componentType)
+        {
+            Component c = (Component)System.Activator.CreateInstance(componentType);
             c.owner = this;
             components.Add(c);
             if (activeInHierarchy && c is MonoBehaviour mb)

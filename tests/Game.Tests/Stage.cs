@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Builds scene objects as a scene file would hold them: named objects that carry every component the
+/// scripts fetch (colliders off until a script turns them on), and inspector fields filled in.
+/// </summary>
+public static class Stage
+{
+    public static GameObject Obj(string name, GameObject parent = null, bool active = true)
+    {
+        return Scenes.Obj(name, parent, active);
+    }
+
+    public static GameObject Kit(string name, GameObject parent = null, bool active = true)
+    {
+        GameObject go = Obj(name, parent, active);
+        go.AddComponent<SpriteRenderer>();
+        go.AddComponent<Animator>();
+        go.AddComponent<ParticleSystem>();
+        go.AddComponent<AudioSource>();
+        go.AddComponent<Image>();
+        go.AddComponent<Button>();
+        go.AddComponent<Text>();
+        go.AddComponent<tk2dButton>();
+        go.AddComponent<BoxCollider>().enabled = false;
+        go.AddComponent<BoxCollider2D>().enabled = false;
+        go.AddComponent<PolygonCollider2D>().enabled = false;
+        return go;
+    }
+
+    public static void Kits(GameObject parent, params string[] names)
+    {
+        foreach (string name in names)
+            Kit(name, parent);
+    }
+
+    /// <summary>
+    /// Fills the script's empty GameObject, Text and Button fields (arrays get ten entries) with new
+    /// objects named after the field, under parent; the hidden ones start inactive.
+    /// </summary>
+    public static void Fill(Component script, GameObject parent, params string[] hidden)
+    {
+        foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+        {
+            if ((!f.IsPublic && f.GetCustomAttribute<SerializeField>() == null) || f.GetValue(script) != null)
+                continue;
+            bool active = Array.IndexOf(hidden, f.Name) < 0;
+            if (f.FieldType == typeof(GameObject))
+                f.SetValue(script, Kit(f.Name, parent, active));
+            else if (f.FieldType == typeof(Text))
+                f.SetValue(script, Kit(f.Name, parent, active).GetComponent<Text>());
+            else if (f.FieldType == typeof(Button))
+                f.SetValue(script, Kit(f.Name, parent, active).GetComponent<Button>());
+            else if (f.FieldType == typeof(GameObject[]))
+                f.SetValue(script, Many(f.Name, parent, active).ToArray());
+            else if (f.FieldType == typeof(Button[]))
+                f.SetValue(script, Many(f.Name, parent, active).ConvertAll(go => go.GetComponent<Button>()).ToArray());
+        }
+    }
+
+    static List<GameObject> Many(string name, GameObject parent, bool active)
+    {
+        List<GameObject> all = new List<GameObject>();
+        for (int i = 0; i < 10; i++)
+            all.Add(Kit(name + i, parent, active));
+        return all;
+    }
+
+    public static object Get(object script, string field)
+    {
+        return script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(script);
+    }
+
+    public static void Set(object script, string field, object value)
+    {
+        script.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(script, value);
+    }
+}
