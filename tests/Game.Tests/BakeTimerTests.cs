@@ -6,13 +6,6 @@ using Xunit;
 
 public class BakeTimerTests : GameTest
 {
-    public BakeTimerTests()
-    {
-        Level.timerSeconds = 100f;
-        Level.bakeSeconds = 62;
-        Level.recipe = null;
-    }
-
     public static IEnumerable<object[]> Karahi()
     {
         return Level.Numbers(l => l.bake != null && l.keys.Contains("karahi"));

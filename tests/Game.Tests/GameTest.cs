@@ -18,6 +18,9 @@ public abstract class GameTest : IDisposable
     protected GameTest()
     {
         Player.Reset();
+        Level.timerSeconds = 100f;
+        Level.bakeSeconds = 62;
+        Level.recipe = null;
         Console.SetOut(output);
         SceneManager.sceneLoaded += (scene, mode) => Scenes.Build(scene.name);
     }

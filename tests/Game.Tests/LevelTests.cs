@@ -5,13 +5,6 @@ using Xunit;
 
 public class LevelTests : GameTest
 {
-    public LevelTests()
-    {
-        Level.timerSeconds = 100f;
-        Level.bakeSeconds = 62;
-        Level.recipe = null;
-    }
-
     public static IEnumerable<object[]> All()
     {
         return Level.Numbers(l => true);
