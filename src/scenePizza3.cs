@@ -239,9 +239,8 @@ public class scenePizza3 : MonoBehaviour {
 			GameObject.Find ("hand").GetComponent <Animator> ().enabled = false;
 			GameObject.Find ("hand (1)").GetComponent <SpriteRenderer> ().enabled = true;
 			GameObject.Find ("hand (1)").GetComponent <Animator> ().enabled = true;
-			// This arms chili-copy (3), but the branch that follows fires on chili-copy (2). Both
-			// names must stay as they are in the scene for the step to advance.
-			GameObject.Find ("chili-copy (3)").GetComponent <BoxCollider> ().enabled = true;
+			// Arms chili-copy (2), the item the branch that follows fires on.
+			GameObject.Find ("chili-copy (2)").GetComponent <BoxCollider> ().enabled = true;
 		}
 
 		if (other.gameObject.transform.name == "chili-copy (2)") {

@@ -28,6 +28,10 @@ public abstract class GameTest : IDisposable
     public void Dispose()
     {
         Console.SetOut(console);
+        // GAME_LOG=file keeps what the game printed, exceptions included, for a look after a run.
+        string log = Environment.GetEnvironmentVariable("GAME_LOG");
+        if (log != null)
+            File.AppendAllText(log, GetType().Name + Environment.NewLine + output);
     }
 
     protected static void Load(string sceneName)

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -68,6 +70,55 @@ public static class Stage
         for (int i = 0; i < 10; i++)
             all.Add(Kit(name + i, parent, active));
         return all;
+    }
+
+    /// <summary>
+    /// Makes a kit, spaced apart from the others and with its sprite and tk2dButton off, for every
+    /// name that the scripts look up with GameObject.Find or compare a name with.
+    /// </summary>
+    public static Dictionary<string, GameObject> Named(GameObject parent, params string[] scripts)
+    {
+        Dictionary<string, GameObject> named = new Dictionary<string, GameObject>();
+        foreach (string script in scripts)
+        {
+            foreach (Match m in Regex.Matches(File.ReadAllText(Path.Combine(Root(), "src", script + ".cs")), "(?:Find\\s*\\(\\s*|name\\s*==\\s*)\"([^\"]+)\""))
+            {
+                string name = m.Groups[1].Value;
+                if (named.ContainsKey(name))
+                    continue;
+                GameObject go = Kit(name, parent);
+                go.transform.position = new Vector3(3f * named.Count, 0f, 0f);
+                go.GetComponent<SpriteRenderer>().enabled = false;
+                go.GetComponent<tk2dButton>().enabled = false;
+                named[name] = go;
+            }
+        }
+        return named;
+    }
+
+    static string Root()
+    {
+        string dir = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(dir, "src", "Game.csproj")))
+            dir = Path.GetDirectoryName(dir);
+        return dir;
+    }
+
+    /// <summary>Moves the dragged object onto the target, as a drag would, and lets the game run.</summary>
+    public static void Drop(GameObject item, GameObject target, float seconds = 2.5f)
+    {
+        item.transform.position = target.transform.position;
+        Player.Run(seconds);
+    }
+
+    public static void Arm(GameObject go)
+    {
+        go.GetComponent<BoxCollider>().enabled = true;
+    }
+
+    public static bool Seen(GameObject go)
+    {
+        return go.GetComponent<SpriteRenderer>().enabled;
     }
 
     public static object Get(object script, string field)
