@@ -58,9 +58,9 @@ public class chocolatecolider : MonoBehaviour
    void OnTriggerEnter(Collider other)
     {
         
-        // Matches on "bowl" for the step, so it fires in the same step that the "bowl" branch
-        // below moves past; once index reaches "cube" it no longer fires.
-        if (other.gameObject.transform.name == "emptybowl" && workToDo[index] == "bowl")
+        // The "bowl" branch below moves the step to "cube" as it enables the empty bowl's
+        // collider, so the empty bowl is taken in the "cube" step.
+        if (other.gameObject.transform.name == "emptybowl" && workToDo[index] == "cube")
         {
             iTween.MoveTo(GameObject.Find("emptybowl"), iTween.Hash("position", new Vector3(1.84f, 1.02f, 0.0f), "time", 1f, "easetype", iTween.EaseType.easeInOutBounce, "islocal", true));
             GameObject.Find("hand2").GetComponent<Animator>().enabled = false;

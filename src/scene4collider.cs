@@ -23,9 +23,6 @@ public class scene4collider : MonoBehaviour
     void OnTriggerEnter(Collider other)
     {
 
-        // Once index reaches 4 this read is past the array end and throws, so any trigger after
-        // the last step stops the handler here.
-        Debug.Log(workToDo[index]);
       
 
         if (other.gameObject.transform.name == ("sugar") && workToDo[index] == "sugar")

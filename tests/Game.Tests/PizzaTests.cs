@@ -1,85 +1,53 @@
-using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class PizzaTests : GameTest
 {
-    Dictionary<string, GameObject> named;
-
-    GameObject this[string name]
-    {
-        get { return named[name]; }
-    }
-
-    // A panel with every object the script looks up, and the trigger the items are dragged onto.
-    T Panel<T>(string script, GameObject root) where T : MonoBehaviour, new()
-    {
-        named = Stage.Named(root, script);
-        GameObject target = Stage.Kit("target", root);
-        target.transform.position = new Vector3(0f, 20f, 0f);
-        Stage.Arm(target);
-        T panel = target.AddComponent<T>();
-        Stage.Fill(panel, root);
-        return panel;
-    }
-
-    void Chain(GameObject target, params string[] items)
-    {
-        foreach (string item in items)
-            Stage.Drop(this[item], target);
-    }
-
-    bool PlayShown()
-    {
-        return Stage.Seen(this["play"]) && this["play"].GetComponent<tk2dButton>().enabled;
-    }
-
     [Fact]
     public void TheKnifeCutsEveryMarkInOrderThenPlayShows()
     {
-        GameObject root = Stage.Obj("PMScene1", null, false);
-        named = Stage.Named(root, "scenePizza1");
-        string[] marks = new[] { "pointer" }.Concat(Enumerable.Range(1, 30).Select(i => "pointer" + i)).ToArray();
+        Bench b = new Bench(null, "PMScene1", "scenePizza1");
         GameObject next = Stage.Obj("PMScene2", null, false);
+        string[] marks = new[] { "pointer" }.Concat(Enumerable.Range(1, 30).Select(i => "pointer" + i)).ToArray();
         foreach (string mark in marks)
         {
-            this[mark].tag = mark;
-            scenePizza1 cut = this[mark].AddComponent<scenePizza1>();
-            cut.PMScene1 = root;
+            b[mark].tag = mark;
+            scenePizza1 cut = b[mark].AddComponent<scenePizza1>();
+            cut.PMScene1 = b.root;
             cut.PMScene2 = next;
         }
-        GameObject knife = Stage.Kit("knifechilde", root);
+        GameObject knife = Stage.Kit("knifechilde", b.root);
         knife.transform.position = new Vector3(0f, 20f, 0f);
         Stage.Arm(knife);
-        Stage.Arm(this["pointer"]);
-        root.SetActive(true);
+        b.Arm("pointer");
+        b.root.SetActive(true);
 
-        Stage.Drop(knife, this["pointer1"]);
-        Assert.False(Stage.Seen(this["cut (1)"]));
+        Stage.Drop(knife, b["pointer1"]);
+        Assert.False(b.Seen("cut (1)"));
         foreach (string mark in marks)
-            Stage.Drop(knife, this[mark]);
-        Assert.True(PlayShown());
-        Assert.True(this["VfxBoomFireworks1"].GetComponent<ParticleSystem>().isPlaying);
-        this["pointer"].GetComponent<scenePizza1>().button1();
-        Assert.False(root.activeSelf);
+            Stage.Drop(knife, b[mark]);
+        Assert.True(b.Offered("play"));
+        Assert.True(b["VfxBoomFireworks1"].GetComponent<ParticleSystem>().isPlaying);
+        b["pointer"].GetComponent<scenePizza1>().button1();
+        Assert.False(b.root.activeSelf);
         Assert.True(next.activeSelf);
     }
 
     [Fact]
     public void TheFiveIngredientsThenTheMixerShowPlay()
     {
-        GameObject root = Stage.Obj("PMScene2", null, false);
-        scenePizza2 bowl = Panel<scenePizza2>("scenePizza2", root);
-        Stage.Arm(this["flour-copy (1)"]);
-        root.SetActive(true);
-        Stage.Drop(this["butter-copy"], bowl.gameObject);
-        Assert.True(this["butter-copy"].activeSelf);
-        Chain(bowl.gameObject, "flour-copy (1)", "butter-copy", "Yeast", "egg 4", "milk-copy-2");
-        Assert.True(this["mixer"].GetComponent<tk2dButton>().enabled);
-        Assert.False(PlayShown());
+        Bench b = new Bench(null, "PMScene2", "scenePizza2");
+        scenePizza2 bowl = b.Target<scenePizza2>();
+        b.Arm("flour-copy (1)");
+        b.root.SetActive(true);
+        Stage.Drop(b["butter-copy"], bowl.gameObject);
+        Assert.True(b["butter-copy"].activeSelf);
+        b.Chain(bowl, "flour-copy (1)", "butter-copy", "Yeast", "egg 4", "milk-copy-2");
+        Assert.True(b["mixer"].GetComponent<tk2dButton>().enabled);
+        Assert.False(b.Offered("play"));
         bowl.button();
-        Assert.True(PlayShown());
+        Assert.True(b.Offered("play"));
         bowl.button2();
         Assert.True(bowl.PMScene3.activeSelf);
     }
@@ -87,16 +55,15 @@ public class PizzaTests : GameTest
     [Fact]
     public void TheDoughAndFourRollsShowTheBaseThenPlay()
     {
-        GameObject root = Stage.Obj("PMScene3", null, false);
-        scenePizza2 board = Panel<scenePizza2>("scenePizza2", root);
-        this["9"].AddComponent<scenePizza2>();
-        Stage.Arm(this["8"]);
-        Stage.Arm(this["download"]);
-        root.SetActive(true);
-        Stage.Drop(this["8"], board.gameObject);
-        Chain(this["9"], "download", "download (1)", "download (2)", "download (3)");
-        Assert.True(Stage.Seen(this["9 (4)"]));
-        Assert.True(PlayShown());
+        Bench b = new Bench(null, "PMScene3", "scenePizza2");
+        scenePizza2 board = b.Target<scenePizza2>();
+        b["9"].AddComponent<scenePizza2>();
+        b.Arm("8", "download");
+        b.root.SetActive(true);
+        b.Chain(board, "8");
+        b.Chain(b["9"].transform, "download", "download (1)", "download (2)", "download (3)");
+        Assert.True(b.Seen("9 (4)"));
+        Assert.True(b.Offered("play"));
         board.button3();
         Assert.True(board.PMScene4.activeSelf);
     }
@@ -104,16 +71,15 @@ public class PizzaTests : GameTest
     [Fact]
     public void ToppingsThenCuttingEndWithPlay()
     {
-        GameObject root = Stage.Obj("PMScene4", null, false);
-        scenePizza3 pizza = Panel<scenePizza3>("scenePizza3", root);
-        Stage.Arm(this["12"]);
-        Stage.Arm(this["GameObject"]);
-        root.SetActive(true);
-        Chain(pizza.gameObject, "12", "chili-copy", "PlateTomato", "OnionPlate", "MeatPlate", "CapsicumPlate", "CheesePlate", "salt-copy");
-        Assert.True(PlayShown());
-        this["play"].GetComponent<SpriteRenderer>().enabled = false;
-        Chain(pizza.gameObject, "GameObject", "GameObject (1)", "GameObject (2)");
-        Assert.True(PlayShown());
+        Bench b = new Bench(null, "PMScene4", "scenePizza3");
+        scenePizza3 pizza = b.Target<scenePizza3>();
+        b.Arm("12", "GameObject");
+        b.root.SetActive(true);
+        b.Chain(pizza, "12", "chili-copy", "PlateTomato", "OnionPlate", "MeatPlate", "CapsicumPlate", "CheesePlate", "salt-copy");
+        Assert.True(b.Offered("play"));
+        b["play"].GetComponent<SpriteRenderer>().enabled = false;
+        b.Chain(pizza, "GameObject", "GameObject (1)", "GameObject (2)");
+        Assert.True(b.Offered("play"));
         pizza.button4();
         Assert.True(pizza.PMScene6.activeSelf);
     }
@@ -121,31 +87,31 @@ public class PizzaTests : GameTest
     [Fact]
     public void TheSecondToppingChainRunsThroughTheChiliToItsEnd()
     {
-        GameObject root = Stage.Obj("PMScene4", null, false);
-        scenePizza3 pizza = Panel<scenePizza3>("scenePizza3", root);
-        Stage.Arm(this["12 (1)"]);
-        root.SetActive(true);
-        Chain(pizza.gameObject, "12 (1)", "chili-copy (2)", "cut (2)", "onion-cut1 (1)", "chicken-cut (2)", "cut2 (1)", "cheese-slice- (1)", "salt-copy (2)", "GameObject (3)", "GameObject (4)", "GameObject (5)");
-        Assert.True(Stage.Seen(this["button"]));
-        Assert.True(PlayShown());
+        Bench b = new Bench(null, "PMScene4", "scenePizza3");
+        scenePizza3 pizza = b.Target<scenePizza3>();
+        b.Arm("12 (1)");
+        b.root.SetActive(true);
+        b.Chain(pizza, "12 (1)", "chili-copy (2)", "cut (2)", "onion-cut1 (1)", "chicken-cut (2)", "cut2 (1)", "cheese-slice- (1)", "salt-copy (2)", "GameObject (3)", "GameObject (4)", "GameObject (5)");
+        Assert.True(b.Seen("button"));
+        Assert.True(b.Offered("play"));
     }
 
     [Fact]
     public void TheTrayThenTheOvenBakeThePizza()
     {
+        Bench b = null;
         scenePizza5 oven = null;
         Level.recipe = root =>
         {
-            GameObject panel = Stage.Obj("PMScene6", root);
-            oven = Panel<scenePizza5>("scenePizza5", panel);
-            oven.PMScene6 = panel;
-            oven.PMScene7.SetActive(false);
-            Stage.Arm(this["baking tray"]);
+            b = new Bench(root, "PMScene6", "scenePizza5");
+            oven = b.Target<scenePizza5>(null, "PMScene7");
+            oven.PMScene6 = b.root;
+            b.Arm("baking tray");
         };
         Level level = Level.Play(1);
-        Stage.Drop(this["baking tray"], oven.gameObject);
+        b.Chain(oven, "baking tray");
         Assert.True(oven.bakingtray1.activeSelf);
-        Assert.True(this["owen"].GetComponent<tk2dButton>().enabled);
+        Assert.True(b["owen"].GetComponent<tk2dButton>().enabled);
         oven.button();
         Player.Run(1.9f);
         Assert.Equal("notDone", PlayerPrefs.GetString("pizza"));

@@ -81,7 +81,7 @@ public static class Stage
         Dictionary<string, GameObject> named = new Dictionary<string, GameObject>();
         foreach (string script in scripts)
         {
-            foreach (Match m in Regex.Matches(File.ReadAllText(Path.Combine(Root(), "src", script + ".cs")), "(?:Find\\s*\\(\\s*|name\\s*==\\s*)\"([^\"]+)\""))
+            foreach (Match m in Regex.Matches(File.ReadAllText(Path.Combine(Root(), "src", script + ".cs")), "(?:Find\\s*\\(\\s*|name\\s*==\\s*\\(?\\s*)\"([^\"]+)\""))
             {
                 string name = m.Groups[1].Value;
                 if (named.ContainsKey(name))
