@@ -83,7 +83,7 @@ public class SmallTests : GameTest
         Assert.Equal(1.2f, hint.transform.position.x, 3);
         Player.Run(0.3f);
         Assert.True(hint.transform.position.x < 2f);
-        Player.Run(0.6f);
+        Player.Run(0.42f);
         Assert.Equal(0f, hint.transform.position.x, 3);
     }
 
