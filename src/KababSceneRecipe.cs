@@ -6,9 +6,8 @@ using UnityEngine.SceneManagement;
 public class KababSceneRecipe : MonoBehaviour
 {
     /// <summary>
-    /// Shared by every instance and never reset in the code shown, so it keeps its value if the
-    /// scene is loaded again; it counts salad drops, and the spoon and plate branches read it to
-    /// tell which of the four batches is in progress.
+    /// Shared by every instance and reset when the scene starts; it counts salad drops, and the
+    /// spoon and plate branches read it to tell which of the four batches is in progress.
     /// </summary>
     static int count = 0;
 
@@ -22,6 +21,7 @@ public class KababSceneRecipe : MonoBehaviour
     {
 		// Called on every Start, so an ad request is made each time this scene loads.
 		DorbeVan.ShowChartboost();
+        count = 0;
         // Only one of these five managers is expected in any scene; whichever are missing stay
         // null, and only the one for the active scene is used in aftersometime.
         uiObj = FindObjectOfType<kababUiManager>();

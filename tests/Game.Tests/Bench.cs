@@ -32,6 +32,7 @@ public class Bench
         if (name == null)
             target.transform.position = new Vector3(0f, 20f, 0f);
         Stage.Arm(target);
+        Stage.Arm2D(target);
         T script = target.AddComponent<T>();
         foreach (FieldInfo f in typeof(T).GetFields())
             if (f.FieldType == typeof(GameObject) && named.ContainsKey(f.Name))
@@ -40,10 +41,23 @@ public class Bench
         return script;
     }
 
+    /// <summary>Adds an object the scripts reach through a tag or a field, to be dragged by name.</summary>
+    public GameObject Add(GameObject go)
+    {
+        named[go.name] = go;
+        return go;
+    }
+
     public void Arm(params string[] names)
     {
         foreach (string name in names)
             Stage.Arm(named[name]);
+    }
+
+    public void Arm2D(params string[] names)
+    {
+        foreach (string name in names)
+            Stage.Arm2D(named[name]);
     }
 
     public void Chain(Component target, params string[] items)

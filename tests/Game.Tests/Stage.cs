@@ -104,16 +104,28 @@ public static class Stage
         return dir;
     }
 
-    /// <summary>Moves the dragged object onto the target, as a drag would, and lets the game run.</summary>
+    /// <summary>
+    /// Moves the dragged object onto the target for a frame, as a drag would, lets it go back to its
+    /// place (unless the game moved it) and lets the game run.
+    /// </summary>
     public static void Drop(GameObject item, GameObject target, float seconds = 2.5f)
     {
+        Vector3 from = item.transform.position;
         item.transform.position = target.transform.position;
+        Player.Frame();
+        if (item.transform.position == target.transform.position)
+            item.transform.position = from;
         Player.Run(seconds);
     }
 
     public static void Arm(GameObject go)
     {
         go.GetComponent<BoxCollider>().enabled = true;
+    }
+
+    public static void Arm2D(GameObject go)
+    {
+        go.GetComponent<BoxCollider2D>().enabled = true;
     }
 
     public static bool Seen(GameObject go)
