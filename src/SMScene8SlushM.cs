@@ -1526,8 +1526,9 @@ public class SMScene8SlushM : MonoBehaviour
         GameObject.Find("replay").GetComponent<Animator>().enabled = true;
 
         // These lookups run after the end buttons are already shown. If either name is missing,
-        // Find returns null and this line throws, with the buttons already visible.
-        GameObject.Find("SMScene8").GetComponent<SMScene8SlushM>().enabled = true;
+        // Find returns null and this line throws, with the buttons already visible. This
+        // component stops showing the cap and flavour, so ScenethingsSlushM can hide them.
+        GameObject.Find("SMScene8").GetComponent<SMScene8SlushM>().enabled = false;
         GameObject.Find("SceneTHing").GetComponent<ScenethingsSlushM>().enabled = true;
 
     }
