@@ -26,11 +26,6 @@ public class BakeTimerTests : GameTest
         return ((Text)Stage.Get(level.bakeTimer, "timeText")).text;
     }
 
-    static string Dialog(Level level)
-    {
-        return level.Field<GameObject>("dialogText").GetComponent<Text>().text;
-    }
-
     [Theory]
     [MemberData(nameof(Karahi))]
     public void KarahiClockCountsDownThenBakesTheChicken(int number)
@@ -53,7 +48,7 @@ public class BakeTimerTests : GameTest
         Player.Run(1f);
         Assert.Equal("done", PlayerPrefs.GetString("karahi"));
         Assert.True(pan.bakedChik.activeSelf);
-        Assert.Equal("Chicken Karahi Is Ready", Dialog(level));
+        Assert.Equal("Chicken Karahi Is Ready", level.Dialog);
         Assert.False(level.bakeTimer.GetComponent<Image>().enabled);
     }
 
@@ -79,7 +74,7 @@ public class BakeTimerTests : GameTest
         Assert.Equal("00:29", Clock(level));
         Player.Run(30f);
         Assert.True(pan.bakedChik.activeSelf);
-        Assert.Equal("Chicken Is Ready , Now Proceed Next", Dialog(level));
+        Assert.Equal("Chicken Is Ready , Now Proceed Next", level.Dialog);
         Player.Run(2f);
         Assert.False(((GameObject)Stage.Get(level.bakeTimer, "karahi")).activeSelf);
         Assert.True(((GameObject)Stage.Get(level.bakeTimer, "palak")).activeSelf);
@@ -90,7 +85,7 @@ public class BakeTimerTests : GameTest
         Player.Run(15f);
         Assert.Equal("done", PlayerPrefs.GetString("palak"));
         Assert.True(palak.malaiPalak.GetComponent<SpriteRenderer>().enabled);
-        Assert.Equal("Malai Palak Is Ready", Dialog(level));
+        Assert.Equal("Malai Palak Is Ready", level.Dialog);
     }
 
     [Fact]

@@ -95,7 +95,7 @@ public class CakeTests : GameTest
         b["4"].transform.position = new Vector3(-50f, 0f, 0f);
         b.Chain(cake, "5");
         Stage.Drop(b["4"], cake.gameObject, 1f);
-        Assert.Equal("Cake Is Done", level.Field<GameObject>("dialogText").GetComponent<UnityEngine.UI.Text>().text);
+        Assert.Equal("Cake Is Done", level.Dialog);
         Assert.Equal("notDone", PlayerPrefs.GetString("cake"));
         Player.Run(1.1f);
         Assert.Equal("done", PlayerPrefs.GetString("cake"));

@@ -95,6 +95,17 @@ public class LevelTests : GameTest
     }
 
     [Fact]
+    public void ARecipeCardShowsAlone()
+    {
+        Level level = Level.Play(10);
+        GameObject[] cards = level.Field<GameObject[]>("recipesObjs");
+        Assert.True(cards[0].activeSelf);
+        ((pizaCakeUiManager)level.uiManager).onRecp(1);
+        Assert.True(cards[1].activeSelf);
+        Assert.Equal(1, System.Array.FindAll(cards, card => card.activeSelf).Length);
+    }
+
+    [Fact]
     public void ShowTextShowsTheDialogAndFadesItOut()
     {
         Level level = Level.Play(1);

@@ -141,6 +141,12 @@ public class Level
         return (T)Stage.Get(uiManager, name);
     }
 
+    /// <summary>What the level's dialog says.</summary>
+    public string Dialog
+    {
+        get { return Field<GameObject>("dialogText").GetComponent<Text>().text; }
+    }
+
     public Slider Slider
     {
         get { return levelTimers[0].GetComponent<Slider>(); }

@@ -119,6 +119,6 @@ public class PizzaTests : GameTest
         Assert.False(oven.PMScene6.activeSelf);
         Assert.True(oven.PMScene7.activeSelf);
         Assert.Equal("done", PlayerPrefs.GetString("pizza"));
-        Assert.Equal("Pizza Is Done", level.Field<GameObject>("dialogText").GetComponent<UnityEngine.UI.Text>().text);
+        Assert.Equal("Pizza Is Done", level.Dialog);
     }
 }

@@ -6,11 +6,6 @@ using Xunit;
 
 public class RecipeTests : GameTest
 {
-    static string Dialog(Level level)
-    {
-        return level.Field<GameObject>("dialogText").GetComponent<Text>().text;
-    }
-
     static GameObject Tagged(string name, string tag, GameObject parent, float x)
     {
         GameObject go = Stage.Kit(name, parent);
@@ -45,7 +40,7 @@ public class RecipeTests : GameTest
         Assert.Equal("notDone", PlayerPrefs.GetString("fish"));
         Stage.Drop(b["baking-spoon (2)"], b["PlateCollider"], 0.1f);
         Assert.Equal("done", PlayerPrefs.GetString("fish"));
-        Assert.Equal("Fish Is Done", Dialog(level));
+        Assert.Equal("Fish Is Done", level.Dialog);
     }
 
     [Fact]
@@ -72,7 +67,7 @@ public class RecipeTests : GameTest
                 Stage.Drop(b["baking-spoon (1)"], b["PlateCollider"], 1.5f);
             }
             Assert.Equal("done", PlayerPrefs.GetString("kabab"));
-            Assert.Equal("Kababs Are Done", Dialog(level));
+            Assert.Equal("Kababs Are Done", level.Dialog);
             SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
             Player.Frame();
         }
@@ -122,12 +117,12 @@ public class RecipeTests : GameTest
         Stage.Drop(b["chicken"], pan.gameObject, 0.1f);
         Assert.True(b["chicken"].activeSelf);
         FryTheChicken(b, pan, pan.spoonFry);
-        Assert.Equal("Cooking In Process, Wait Till It Cooks", Dialog(level));
+        Assert.Equal("Cooking In Process, Wait Till It Cooks", level.Dialog);
         Assert.Equal("notDone", PlayerPrefs.GetString("karahi"));
         Player.Run(3f);
         Assert.Equal("done", PlayerPrefs.GetString("karahi"));
         Assert.True(pan.bakedChik.activeSelf);
-        Assert.Equal("Chicken Karahi Is Ready", Dialog(level));
+        Assert.Equal("Chicken Karahi Is Ready", level.Dialog);
     }
 
     [Fact]
@@ -165,7 +160,7 @@ public class RecipeTests : GameTest
         Player.Run(15f);
         Assert.Equal("done", PlayerPrefs.GetString("palak"));
         Assert.True(palak.malaiPalak.GetComponent<SpriteRenderer>().enabled);
-        Assert.Equal("Malai Palak Is Ready", Dialog(level));
+        Assert.Equal("Malai Palak Is Ready", level.Dialog);
     }
 
     [Fact]
@@ -234,7 +229,7 @@ public class RecipeTests : GameTest
             Stage.Drop(bake.bakedRoti, bakedPlate.gameObject, 0.1f);
         }
         Assert.Equal("done", PlayerPrefs.GetString("roti"));
-        Assert.Equal("Rotia Have Been Made ", Dialog(level));
+        Assert.Equal("Rotia Have Been Made ", level.Dialog);
     }
 
     [Fact]

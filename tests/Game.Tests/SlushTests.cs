@@ -128,7 +128,7 @@ public class SlushTests : GameTest
         Assert.Equal("notDone", PlayerPrefs.GetString("slush"));
         decor.decorbutton1();
         Assert.Equal("done", PlayerPrefs.GetString("slush"));
-        Assert.Equal("Slush Is Done", level.Field<GameObject>("dialogText").GetComponent<Text>().text);
+        Assert.Equal("Slush Is Done", level.Dialog);
         Assert.Equal(new[] { 2, 3, 1 }, new[] { GameManager.Instance.CupSelection, GameManager.Instance.capselection, GameManager.Instance.flavourSelect });
         Player.Frame();
         Assert.True(b[7].Seen("cap (4)"));
