@@ -50,9 +50,11 @@ public class LevelTests : GameTest
     {
         Level.timerSeconds = 3f;
         Level level = Level.Play(number);
-        Assert.Equal(1f / 3f, level.Slider.value, 3);
+        foreach (MonoBehaviour timer in level.levelTimers)
+            Assert.Equal(1f / 3f, timer.GetComponent<Slider>().value, 3);
         Player.Run(1f);
-        Assert.Equal(2f / 3f, level.Slider.value, 3);
+        foreach (MonoBehaviour timer in level.levelTimers)
+            Assert.Equal(2f / 3f, timer.GetComponent<Slider>().value, 3);
         Player.Run(1f);
         Assert.False(Shown(level, "failPnael"));
         Player.Run(1f);
