@@ -18,6 +18,8 @@ public class FishTempuraSceneRecipe : MonoBehaviour {
     fishPalakUiManager uiObj2;
     fishPrawnUiManager uiObj3;
     pfkUiManager uiObj4;
+    fishPrawnUiManagerfish1 uiObj5;
+    karahiFishUiManager uiObj6;
 
 
     public GameObject Marinationfish;
@@ -30,12 +32,14 @@ public class FishTempuraSceneRecipe : MonoBehaviour {
         // Called once per load of this object, before any step can run.
         DorbeVan.ShowInterstitial();
         // FindObjectOfType returns null when no such manager is in the loaded scene. Usually only
-        // one of these five is present, and the scene-name check below picks the matching one.
+        // one of these seven is present, and the scene-name check below picks the matching one.
         uiObj=GameObject.FindObjectOfType<fishUiManager>();
         uiObj1 = GameObject.FindObjectOfType<fishKababUiManager>();
         uiObj2  = GameObject.FindObjectOfType<fishPalakUiManager>();
         uiObj3 = GameObject.FindObjectOfType<fishPrawnUiManager>();
         uiObj4 = GameObject.FindObjectOfType<pfkUiManager>();
+        uiObj5 = GameObject.FindObjectOfType<fishPrawnUiManagerfish1>();
+        uiObj6 = GameObject.FindObjectOfType<karahiFishUiManager>();
 
     }
 	
@@ -171,8 +175,7 @@ public class FishTempuraSceneRecipe : MonoBehaviour {
             GameObject.Find("fry-fish(5)").GetComponent<SpriteRenderer>().enabled = false;
             GameObject.Find("fry-fish").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("fry-fish(1)").GetComponent<SpriteRenderer>().enabled = true;
-            // Only the manager of the scene whose name matches is used. Any other active scene
-            // name shows no text but still records the fish as done.
+            // Only the manager of the scene whose name matches is used.
             if (SceneManager.GetActiveScene().name == "FishtampuraMakingScene"){
                 uiObj.showText("Fish Is Done");
             }
@@ -192,6 +195,14 @@ public class FishTempuraSceneRecipe : MonoBehaviour {
             {
 
                 uiObj4.showText("Fish Is Done");
+            }
+            else if (SceneManager.GetActiveScene().name == "fishPrawn 1")
+            {
+                uiObj5.showText("Fish Is Done");
+            }
+            else if (SceneManager.GetActiveScene().name == "karahiFish")
+            {
+                uiObj6.showText("Fish Is Done");
             }
             // Saved in PlayerPrefs, so the "fish" flag persists beyond this scene for other code
             // to read.

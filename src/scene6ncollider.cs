@@ -15,6 +15,7 @@ public class scene6ncollider : MonoBehaviour
     slushCakeUIManager uiObj1;
     pizaCakeUiManager uiObj2;
     ckpUiManager uiObj3;
+    pizaCakeUiManagerPizza1 uiObj4;
     private int index;
     public SpriteRenderer[] ar;
     /// <summary>
@@ -28,6 +29,7 @@ public class scene6ncollider : MonoBehaviour
         uiObj1 = GameObject.FindObjectOfType<slushCakeUIManager>();
         uiObj2 = GameObject.FindObjectOfType<pizaCakeUiManager>();
         uiObj3 = GameObject.FindObjectOfType<ckpUiManager>();
+        uiObj4 = GameObject.FindObjectOfType<pizaCakeUiManagerPizza1>();
     }
 
     private void OnTriggerEnter(Collider other)
@@ -113,6 +115,10 @@ public class scene6ncollider : MonoBehaviour
         else if (SceneManager.GetActiveScene().name == "cakeKarahiPrawn")
         {
             uiObj3.showText("Cake Is Done");
+        }
+        else if (SceneManager.GetActiveScene().name == "pizzaCake 1")
+        {
+            uiObj4.showText("Cake Is Done");
         }
         yield return new WaitForSeconds(2.0f);
         // Set 2 s after the message appears, so the "done" flag follows the on-screen text.

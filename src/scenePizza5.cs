@@ -12,6 +12,7 @@ public class scenePizza5 : MonoBehaviour
     pizzaUi uiObj;
     pizzaSlushUiManager uiObj1;
      pizaCakeUiManager uiObj2;
+    pizaCakeUiManagerPizza1 uiObj3;
     public GameObject bakingtray;
     public GameObject bakingtray1;
     public GameObject PMScene7;
@@ -25,6 +26,7 @@ public class scenePizza5 : MonoBehaviour
         uiObj = FindObjectOfType<pizzaUi>();
         uiObj1 = FindObjectOfType<pizzaSlushUiManager>();
         uiObj2 = FindObjectOfType<pizaCakeUiManager>();
+        uiObj3 = FindObjectOfType<pizaCakeUiManagerPizza1>();
     }
 
     /// <summary>
@@ -189,6 +191,10 @@ public class scenePizza5 : MonoBehaviour
         else if (SceneManager.GetActiveScene().name == "pizzaCake")
         {
             uiObj2.showText("Pizza Is Done");
+        }
+        else if (SceneManager.GetActiveScene().name == "pizzaCake 1")
+        {
+            uiObj3.showText("Pizza Is Done");
         }
     }
 

@@ -74,8 +74,10 @@ public class CakeTests : GameTest
         Assert.True(bowl.s7.activeSelf && !bowl.s6.activeSelf);
     }
 
-    [Fact]
-    public void CreamThenTheDecorationsInOrderFinishTheCake()
+    [Theory]
+    [InlineData(2)]
+    [InlineData(15)]
+    public void CreamThenTheDecorationsInOrderFinishTheCake(int number)
     {
         Bench b = null;
         scene6ncollider cake = null;
@@ -86,7 +88,7 @@ public class CakeTests : GameTest
             cake.ar = new[] { Stage.Kit("cream top", root).GetComponent<SpriteRenderer>() };
             b.Arm("bowl", "6");
         };
-        Level level = Level.Play(2);
+        Level level = Level.Play(number);
         b.Chain(cake, "bowl");
         Assert.True(b.Offered("NEXT"));
         Assert.Equal(240f, cake.ar[0].color.a);

@@ -96,8 +96,10 @@ public class PizzaTests : GameTest
         Assert.True(b.Offered("play"));
     }
 
-    [Fact]
-    public void TheTrayThenTheOvenBakeThePizza()
+    [Theory]
+    [InlineData(1)]
+    [InlineData(15)]
+    public void TheTrayThenTheOvenBakeThePizza(int number)
     {
         Bench b = null;
         scenePizza5 oven = null;
@@ -108,7 +110,7 @@ public class PizzaTests : GameTest
             oven.PMScene6 = b.root;
             b.Arm("baking tray");
         };
-        Level level = Level.Play(1);
+        Level level = Level.Play(number);
         b.Chain(oven, "baking tray");
         Assert.True(oven.bakingtray1.activeSelf);
         Assert.True(b["owen"].GetComponent<tk2dButton>().enabled);

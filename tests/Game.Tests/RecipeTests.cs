@@ -14,8 +14,11 @@ public class RecipeTests : GameTest
         return go;
     }
 
-    [Fact]
-    public void MarinatedAndFriedFishIsDone()
+    [Theory]
+    [InlineData(3)]
+    [InlineData(4)]
+    [InlineData(18)]
+    public void MarinatedAndFriedFishIsDone(int number)
     {
         Bench b = null;
         FishTempuraSceneRecipe bowl = null;
@@ -28,7 +31,7 @@ public class RecipeTests : GameTest
             Stage.Kit("oil", b["plateUnfriedWithPan"], false);
             b.Arm("fishMeatPlate", "PanCollider");
         };
-        Level level = Level.Play(3);
+        Level level = Level.Play(number);
         foreach (string item in new[] { "fishMeatPlate", "ChilliPlatefish", "Flourfish", "salt-bottle", "red-powder-bottle", "black-paper-bottle" })
             Stage.Drop(b[item], bowl.gameObject, 5.5f);
         Assert.True(b.Offered("nextfrying"));
