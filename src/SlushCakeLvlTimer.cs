@@ -57,7 +57,7 @@ public class slushCakeLvlTimer : MonoBehaviour {
 
     public void OnGameResume()
     {
-        StartCoroutine("StartTimer", timeVal);
+        StartCoroutine("StartTimer", total);
     }
 
 	public void onContinue(float timeToAdd)

@@ -57,7 +57,7 @@ public class cakeLvlTimer : MonoBehaviour
 
     public void OnGameResume()
     {
-        StartCoroutine("StartTimer", timeVal);
+        StartCoroutine("StartTimer", total);
     }
 
     public void onContinue(float timeToAdd)

@@ -55,7 +55,7 @@ public class ckpLvlTimer : MonoBehaviour
 
     public void OnGameResume()
     {
-        StartCoroutine("StartTimer", timeVal);
+        StartCoroutine("StartTimer", total);
     }
 
     public void onContinue(float timeToAdd)

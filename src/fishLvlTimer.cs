@@ -56,9 +56,9 @@ public class fishLvlTimer : MonoBehaviour
 
 		public void OnGameResume()
 		{
-			// Restarts with the original length; elapsed count is kept, so only the remaining
-			// seconds run.
-			StartCoroutine ("StartTimer", timeVal);
+			// Restarts with the current limit, an extension included; elapsed count is kept, so
+			// only the remaining seconds run.
+			StartCoroutine ("StartTimer", total);
 		}
 
 		public void onContinue(float timeToAdd)

@@ -51,7 +51,7 @@ public class fishPalakLvlTimer : MonoBehaviour
      }
      public void OnGameResume()
      {
-        StartCoroutine("StartTimer",timeVal);
+        StartCoroutine("StartTimer",total);
      }
 
      public void onContinue(float timeToAdd)

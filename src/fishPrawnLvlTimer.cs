@@ -58,7 +58,7 @@ public class fishPrawnLvlTimer : MonoBehaviour
      public void OnGameResume()
      {
         StopCoroutine("StartTimer");
-        StartCoroutine("StartTimer",timeVal);
+        StartCoroutine("StartTimer",total);
      }
 
      public void onContinue(float timeToAdd)

@@ -50,7 +50,7 @@ public class kababLvlTimer : MonoBehaviour
     /// </summary>
     public void OnGameResume() {
         StopCoroutine("StartTimer");
-        StartCoroutine("StartTimer", timeVal);
+        StartCoroutine("StartTimer", total);
     }
 
     /// <summary>

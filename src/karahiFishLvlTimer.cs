@@ -50,7 +50,7 @@ public class karahiFishLvlTimer : MonoBehaviour
     /// </summary>
     public void OnGameResume() {
         StopCoroutine("StartTimer");
-        StartCoroutine("StartTimer", timeVal);
+        StartCoroutine("StartTimer", total);
     }
 
     /// <summary>

@@ -58,7 +58,7 @@ public class karahiLvlTimer : MonoBehaviour
     public void OnGameResume()
     {
         StopCoroutine("StartTimer");
-        StartCoroutine("StartTimer", timeVal);
+        StartCoroutine("StartTimer", total);
     }
 
     /// <summary>

@@ -57,7 +57,7 @@ public class lelvelTimer : MonoBehaviour
     }
     public void OnGameResume()
     {
-        StartCoroutine("StartTimer", timeVal);
+        StartCoroutine("StartTimer", total);
     }
 
     public void onContinue(float timeToAdd)

@@ -49,7 +49,7 @@ public class palakLvlTimer : MonoBehaviour {
     }
 
     public void OnGameResume() {
-        StartCoroutine("StartTimer", timeVal);
+        StartCoroutine("StartTimer", total);
     }
 
     public void onContinue(float timeToAdd) {

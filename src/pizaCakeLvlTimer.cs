@@ -51,8 +51,8 @@ public class pizaCakeLvlTimer : MonoBehaviour
     }
     public void OnGameResume()
     {
-        // Restarts with the original limit; count is kept, so no elapsed time is lost.
-        StartCoroutine("StartTimer", timeVal);
+        // Restarts with the current limit; count is kept, so no elapsed time is lost.
+        StartCoroutine("StartTimer", total);
     }
 
     public void onContinue(float timeToAdd)

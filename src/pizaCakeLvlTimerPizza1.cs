@@ -52,7 +52,7 @@ public class pizaCakeLvlTimerPizza1 : MonoBehaviour
     }
     public void OnGameResume()
     {
-        StartCoroutine("StartTimer", timeVal);
+        StartCoroutine("StartTimer", total);
     }
 
     public void onContinue(float timeToAdd)

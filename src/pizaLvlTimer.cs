@@ -50,8 +50,8 @@ public class pizaLvlTimer : MonoBehaviour
     }
     public void OnGameResume()
     {
-        // Restarts with timeVal while keeping count, so progress continues after a pause.
-        StartCoroutine("StartTimer", timeVal);
+        // Restarts with the current limit while keeping count, so progress continues after a pause.
+        StartCoroutine("StartTimer", total);
     }
 
     public void onContinue(float timeToAdd)

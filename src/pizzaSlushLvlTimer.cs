@@ -48,7 +48,7 @@ public class pizzaSlushLvlTimer : MonoBehaviour {
 	}
 
 	public void OnGameResume(){
-		StartCoroutine("StartTimer", timeVal);
+		StartCoroutine("StartTimer", total);
 	}
 
 	public void onContinue(float timeToAdd) {

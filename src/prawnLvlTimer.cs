@@ -47,8 +47,8 @@ public class prawnLvlTimer : MonoBehaviour {
 	}
 
 	public void OnGameResume(){
-		// Resuming reuses count, so the full timeVal is not granted again.
-		StartCoroutine("StartTimer", timeVal);
+		// Resuming reuses count and the current limit, so the full time is not granted again.
+		StartCoroutine("StartTimer", total);
 	}
 
 	public void onContinue(float timeToAdd) {

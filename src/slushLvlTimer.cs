@@ -47,7 +47,7 @@ public class slushLvlTimer : MonoBehaviour {
 	}
 
 	public void OnGameResume(){
-		StartCoroutine("StartTimer", timeVal);
+		StartCoroutine("StartTimer", total);
 	}
 
 	public void onContinue(float timeToAdd) {

@@ -128,7 +128,8 @@ public class slushUiManager : MonoBehaviour {
         soundObj.playButtonSound();
         pausePanel.SetActive(true);
         pauseCoinText.text = PlayerPrefs.GetInt("playerCoins", 0).ToString();
-        // The level timer must stop here as well; timeScale 0 alone would not stop its count.
+        // Both timers must stop here as well; timeScale 0 alone would not stop their count.
+        btObj.stoptimer();
         ltObj.OnGamePause();
         Time.timeScale = 0;
     }

@@ -98,6 +98,12 @@ public class BakeTimerTests : GameTest
         level.bakeTimer.GetComponent<Image>().enabled = true;
         Player.Frame();
         Assert.Equal("01:01", Clock(level));
+        Player.Run(1f);
+        Player.Click(level.Field<Button>("pause"));
+        Player.Run(2f);
+        Player.Click(level.Field<Button>("p_resume"));
+        Player.Run(1f);
+        Assert.Equal("00:58", Clock(level));
         Player.Run(62f);
         Assert.False(level.bakeTimer.GetComponent<Image>().enabled);
         Assert.False(level.bakeTimer.transform.GetChild(0).gameObject.activeSelf);

@@ -96,6 +96,30 @@ public class LevelTests : GameTest
         Assert.Equal(1f, Time.timeScale);
     }
 
+    [Theory]
+    [InlineData(2)]
+    [InlineData(6)]
+    [InlineData(7)]
+    [InlineData(8)]
+    [InlineData(9)]
+    [InlineData(10)]
+    [InlineData(15)]
+    [InlineData(16)]
+    [InlineData(20)]
+    public void ResumeKeepsTheTimeAContinueAdded(int number)
+    {
+        Level.timerSeconds = 2f;
+        Level level = Level.Play(number);
+        Player.Run(2f);
+        Assert.True(Shown(level, "failPnael"));
+        MonoBehaviour timer = level.levelTimers[0];
+        timer.GetType().GetMethod("onContinue").Invoke(timer, new object[] { 3f });
+        Assert.Equal(3f / 5f, level.Slider.value, 3);
+        Player.Click(level.Field<Button>("pause"));
+        Player.Click(level.Field<Button>("p_resume"));
+        Assert.Equal(4f / 5f, level.Slider.value, 3);
+    }
+
     [Fact]
     public void ARecipeCardShowsAlone()
     {
