@@ -24,11 +24,12 @@ public class MachineColliderSlushM : MonoBehaviour
     }
     private void OnTriggerEnter(Collider Other)
     {
-        // Only the object named "bowl" starts the pour; the coroutine is started again on every
-        // entry, so a second entry plays the sequence twice at once.
+        // Only the object named "bowl" starts the pour; the machine's collider goes off, so a
+        // second entry cannot play the sequence twice at once.
         if(Other.gameObject.transform.name == "bowl")
         {
             Debug.Log(Other.gameObject.transform.name);
+            GetComponent<Collider>().enabled = false;
             GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = false;
             GameObject.Find("hand").GetComponent<Animator>().enabled = false;
             StartCoroutine(bowlrotation());
@@ -102,8 +103,8 @@ public class MachineColliderSlushM : MonoBehaviour
         float fill_amount = 0.000000000000000001f;
         for (int i = 0; i < 100; i++)
         {
-            GameObject.Find("Image").GetComponent<Image>().fillAmount = fill_amount;
             fill_amount = fill_amount + 0.01f;
+            GameObject.Find("Image").GetComponent<Image>().fillAmount = fill_amount;
             yield return new WaitForSeconds(0.0000000000000000000000000000000000002f);
         }
     }

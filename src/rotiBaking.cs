@@ -132,7 +132,9 @@ public class rotiBaking : MonoBehaviour
     {
         if (col.gameObject.tag == "fire")
         {
-          
+            // Back on the fire, a roti that was part baked goes on baking.
+            if (timer > 0)
+                inStay = true;
             Debug.Log("in fire");
         }
     }

@@ -195,15 +195,15 @@ public class scene5 : MonoBehaviour
         }
     }
     /// <summary>
-    /// Raises the alpha of sr in steps of 15: 0, 15, and so on up to 255. That is 18 steps 0.05 s
-    /// apart, about 0.9 s. Then it hides the chocolate pour sprites.
+    /// Raises the alpha of sr in steps of 15 of 255: 0, 15, and so on up to 255. That is 18 steps
+    /// 0.05 s apart, about 0.9 s. Then it hides the chocolate pour sprites.
     /// </summary>
     IEnumerator fadeIn()
     {
         for (float f = 0f; f <= 255f; f += 15f)
         {
             Color c = sr.color;
-            c.a = f;
+            c.a = f / 255f;
             sr.color = c;
             yield return new WaitForSeconds(.05f);
         }

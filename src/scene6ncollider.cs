@@ -75,14 +75,14 @@ public class scene6ncollider : MonoBehaviour
     }
     IEnumerator fadeIn()
     {
-        // Fades the renderers in ar one after another. Each goes 0, 20, up to 240: 13 steps of
-        // 0.05 s, about 0.65 s each. NEXT only appears after all of them.
+        // Fades the renderers in ar one after another. Each goes 0, 20, up to 240 of 255: 13 steps
+        // of 0.05 s, about 0.65 s each. NEXT only appears after all of them.
         for (int i = 0; i < ar.Length;  i++)
         {
             for (float f = 0f; f <= 255f; f += 20f)
             {
                 Color c = ar[i].color;
-                c.a = f;
+                c.a = f / 255f;
                 Debug.Log(f);
                 ar[i].color = c;
                 yield return new WaitForSeconds(.05f);

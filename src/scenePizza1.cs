@@ -16,8 +16,10 @@ public class scenePizza1 : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		// Runs once when the scene loads, before any cut can happen.
-		DorbeVan.ShowInterstitial ();
+		// Every cut mark runs this when the scene loads, before any cut can happen; only the first
+		// mark asks for the ad, so it is asked for once.
+		if (gameObject.tag == "pointer")
+			DorbeVan.ShowInterstitial ();
 		Debug.Log ("in first start");
 	}
 	

@@ -191,6 +191,8 @@ public class scenePizza3 : MonoBehaviour {
 			GameObject.Find ("19").GetComponent <SpriteRenderer> ().enabled = false;
 			GameObject.Find ("20").GetComponent <SpriteRenderer> ().enabled = false;
 			GameObject.Find ("cheese-slice- (3)").GetComponent <SpriteRenderer> ().enabled = false;
+			GameObject.Find ("cheese-slice- (4)").GetComponent <SpriteRenderer> ().enabled = false;
+			GameObject.Find ("cheese-slice- (5)").GetComponent <SpriteRenderer> ().enabled = false;
 			// The next cut target, pointer (1) and its collider, is only enabled after show3's 1 s
 			// delay. A fast second drag therefore cannot skip the first cut image.
 			StartCoroutine (show3 ());
@@ -378,6 +380,7 @@ public class scenePizza3 : MonoBehaviour {
 
 		// Second cut of this chain. It swaps 21 (1) for 22 (1) and moves the hint on to hand (10).
 		if (other.gameObject.transform.name == "GameObject (4)") {
+			GameObject.Find ("GameObject (3)").GetComponent <BoxCollider> (). enabled = false;
 			GameObject.Find ("21 (1)").GetComponent <SpriteRenderer> ().enabled = false;
 			GameObject.Find ("pointer (4)").GetComponent <SpriteRenderer> (). enabled = false;
 			GameObject.Find ("pointer (4)").GetComponent <BoxCollider> (). enabled = false;
@@ -402,8 +405,10 @@ public class scenePizza3 : MonoBehaviour {
 			GameObject.Find ("22 (1)").GetComponent <SpriteRenderer> (). enabled = false;
 			GameObject.Find ("pointer (5)").GetComponent <SpriteRenderer> (). enabled = false;
 			GameObject.Find ("pointer (5)").GetComponent <BoxCollider> (). enabled = false;
-			// The final target disables its own collider so the finale cannot fire twice.
+			// The final target disables its own collider so the finale cannot fire twice, and the
+			// one before it, so a backward drag cannot replay that cut.
 			GameObject.Find ("GameObject (5)").GetComponent <BoxCollider> (). enabled = false;
+			GameObject.Find ("GameObject (4)").GetComponent <BoxCollider> (). enabled = false;
 			GameObject.Find ("hand (10)").GetComponent <SpriteRenderer> ().enabled = false;
 			GameObject.Find ("hand (10)").GetComponent <Animator> ().enabled = false;
 

@@ -91,7 +91,7 @@ public class CakeTests : GameTest
         Level level = Level.Play(number);
         b.Chain(cake, "bowl");
         Assert.True(b.Offered("NEXT"));
-        Assert.Equal(240f, cake.ar[0].color.a);
+        Assert.Equal(240f / 255f, cake.ar[0].color.a, 3);
         b.Chain(cake, "6", "4");
         Assert.True(b["4"].activeSelf);
         b["4"].transform.position = new Vector3(-50f, 0f, 0f);

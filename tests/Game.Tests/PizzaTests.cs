@@ -29,6 +29,7 @@ public class PizzaTests : GameTest
             Stage.Drop(knife, b[mark]);
         Assert.True(b.Offered("play"));
         Assert.True(b["VfxBoomFireworks1"].GetComponent<ParticleSystem>().isPlaying);
+        Assert.Single(output.ToString().Split('\n'), line => line.Contains("Ad: interstitial"));
         b["pointer"].GetComponent<scenePizza1>().button1();
         Assert.False(b.root.activeSelf);
         Assert.True(next.activeSelf);

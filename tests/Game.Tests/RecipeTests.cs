@@ -197,6 +197,7 @@ public class RecipeTests : GameTest
 
             bake = b.Add(Tagged("pan", "pan", ui.bakeRotiObj, 20f)).AddComponent<rotiBaking>();
             Stage.Arm2D(bake.gameObject);
+            Stage.Arm2D(Tagged("fire", "fire", ui.bakeRotiObj, 20f));
             Stage.Kit("panRoti", bake.gameObject);
             Stage.Fill(bake, ui.bakeRotiObj);
             bake.rotia = toBake;
@@ -225,9 +226,18 @@ public class RecipeTests : GameTest
         Assert.True(Player.Click(ui.bakeRoti.GetComponent<Button>()));
         Assert.True(ui.bakeRotiObj.activeSelf && !ui.makerotiObj.activeSelf);
         Player.Frame();
+        // The pan taken off the fire halfway stops baking; put back, it goes on from there.
+        Stage.Drop(b["unbaked0"], bake.gameObject, 2f);
+        bake.transform.position = new Vector3(40f, -20f, 0f);
+        Player.Run(5f);
+        Assert.True(Stage.Seen(bake.unbakedRoti));
+        bake.transform.position = new Vector3(20f, -20f, 0f);
+        Player.Run(3.2f);
+        Assert.False(Stage.Seen(bake.unbakedRoti));
         for (int roti = 0; roti < 5; roti++)
         {
-            Stage.Drop(b["unbaked" + roti], bake.gameObject, 5.2f);
+            if (roti > 0)
+                Stage.Drop(b["unbaked" + roti], bake.gameObject, 5.2f);
             Assert.Equal("notDone", PlayerPrefs.GetString("roti"));
             Stage.Drop(bake.bakedRoti, bakedPlate.gameObject, 0.1f);
         }
