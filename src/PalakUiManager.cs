@@ -112,9 +112,9 @@ public class PalakUiManager : MonoBehaviour {
         // The unlock counter stops at 20, so a completion at 20 leaves it unchanged. A missing key
         // reads as 0 and becomes 1.
         if (PlayerPrefs.GetInt("levelUnlocker") < 20) {
-            int val = PlayerPrefs.GetInt("levelUnlocker");
-            val++;
-            PlayerPrefs.SetInt("levelUnlocker", val);
+            int levelUnlockerVal = PlayerPrefs.GetInt("levelUnlocker");
+            levelUnlockerVal++;
+            PlayerPrefs.SetInt("levelUnlocker", levelUnlockerVal);
         }
     }
 
@@ -168,9 +168,9 @@ public class PalakUiManager : MonoBehaviour {
         // scene with lvlObj.
         SceneManager.LoadScene("KarahiKabab");
         // The next level number is the saved "level" plus one. A missing key reads as 0, giving 1.
-        int val = PlayerPrefs.GetInt("level");
-        val++;
-        lvlObj.OnlvlSelect(val);
+        int level = PlayerPrefs.GetInt("level");
+        level++;
+        lvlObj.OnlvlSelect(level);
     }
 
     public void onHome()

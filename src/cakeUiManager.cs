@@ -84,17 +84,17 @@ public class cakeUiManager : MonoBehaviour {
         if(complete)
         {
             soundObj.playCoinSound();
-            int tt = PlayerPrefs.GetInt("playerCoins", 0);
+            int coins = PlayerPrefs.GetInt("playerCoins", 0);
 
 
             // Adds 1000 coins in a single frame, so the text shows only the final sum. Example:
             // 250 becomes 1250.
             for (int i = 0; i < 1000; i++)
             {
-                tt += 1;
-                uiCoinText.text = tt.ToString();
+                coins += 1;
+                uiCoinText.text = coins.ToString();
             }
-            PlayerPrefs.SetInt("playerCoins", tt);
+            PlayerPrefs.SetInt("playerCoins", coins);
             complete = false;
         }
 
@@ -135,9 +135,9 @@ public class cakeUiManager : MonoBehaviour {
         // levelUnlocker goes up by one per win, up to 20.
         if (PlayerPrefs.GetInt("levelUnlocker") < 20)
         {
-            int xx = PlayerPrefs.GetInt("levelUnlocker");
-            xx++;
-            PlayerPrefs.SetInt("levelUnlocker", xx);
+            int levelUnlockerVal = PlayerPrefs.GetInt("levelUnlocker");
+            levelUnlockerVal++;
+            PlayerPrefs.SetInt("levelUnlocker", levelUnlockerVal);
         }
 
     }

@@ -129,15 +129,15 @@ public void voucher()
         {
             soundObj.playCoinSound();
 
-            int cc = PlayerPrefs.GetInt("playerCoins",0);
+            int coins = PlayerPrefs.GetInt("playerCoins",0);
             // Adds 1000 coins, so a stored 250 becomes 1250. The loop finishes within one frame,
             // so only the final count is ever drawn.
             for(int i=0;i<1000;i++)
             {
-                cc++;
-                uiCoinText.text = cc.ToString();
+                coins++;
+                uiCoinText.text = coins.ToString();
             }
-            PlayerPrefs.SetInt("playerCoins",cc);
+            PlayerPrefs.SetInt("playerCoins",coins);
             complete = false;
         }
     }
@@ -180,9 +180,9 @@ public void voucher()
         // 20, and 20 stays 20. A missing key reads as 0.
         if(PlayerPrefs.GetInt("levelUnlocker")< 20)
         {
-             int sam = PlayerPrefs.GetInt("levelUnlocker");
-            sam++;
-            PlayerPrefs.SetInt("levelUnlocker",sam);
+             int levelUnlockerVal = PlayerPrefs.GetInt("levelUnlocker");
+            levelUnlockerVal++;
+            PlayerPrefs.SetInt("levelUnlocker",levelUnlockerVal);
         }
 
        

@@ -99,14 +99,14 @@ public GameObject uiPanel;
         {
             soundObj.playCoinSound();
 
-            int cc = PlayerPrefs.GetInt("playerCoins",0);
+            int coins = PlayerPrefs.GetInt("playerCoins",0);
             // Adds 1000 coins in one frame; only the final total is drawn and saved.
             for(int i=0;i<1000;i++)
             {
-                cc++;
-                uiCoinText.text = cc.ToString();
+                coins++;
+                uiCoinText.text = coins.ToString();
             }
-            PlayerPrefs.SetInt("playerCoins",cc);
+            PlayerPrefs.SetInt("playerCoins",coins);
             complete = false;
         }
     }
@@ -142,9 +142,9 @@ public GameObject uiPanel;
         // levelUnlocker goes up by one per win, up to 20.
         if (PlayerPrefs.GetInt("levelUnlocker") < 20)
         {
-            int xx = PlayerPrefs.GetInt("levelUnlocker");
-            xx++;
-            PlayerPrefs.SetInt("levelUnlocker", xx);
+            int levelUnlockerVal = PlayerPrefs.GetInt("levelUnlocker");
+            levelUnlockerVal++;
+            PlayerPrefs.SetInt("levelUnlocker", levelUnlockerVal);
         }
     }
     

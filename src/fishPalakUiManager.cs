@@ -99,15 +99,15 @@ public GameObject uiPanel;
         {
             soundObj.playCoinSound();
 
-            int cc = PlayerPrefs.GetInt("playerCoins",0);
+            int coins = PlayerPrefs.GetInt("playerCoins",0);
             // Adds 1000 coins within one frame. For example, 40 becomes 1040, and only the final
             // value is saved.
             for(int i=0;i<1000;i++)
             {
-                cc++;
-                uiCoinText.text = cc.ToString();
+                coins++;
+                uiCoinText.text = coins.ToString();
             }
-            PlayerPrefs.SetInt("playerCoins",cc);
+            PlayerPrefs.SetInt("playerCoins",coins);
             complete = false;
         }
     }
@@ -138,9 +138,9 @@ public GameObject uiPanel;
         // levelUnlocker goes up by one per win, up to 20.
         if (PlayerPrefs.GetInt("levelUnlocker") < 20)
         {
-            int xx = PlayerPrefs.GetInt("levelUnlocker");
-            xx++;
-            PlayerPrefs.SetInt("levelUnlocker", xx);
+            int levelUnlockerVal = PlayerPrefs.GetInt("levelUnlocker");
+            levelUnlockerVal++;
+            PlayerPrefs.SetInt("levelUnlocker", levelUnlockerVal);
         }
     }
     

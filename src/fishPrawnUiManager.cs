@@ -85,12 +85,12 @@ public class fishPrawnUiManager : MonoBehaviour
         // frame, so only the final total is drawn.
         if (complete) {
             soundObj.playCoinSound();
-            int val = PlayerPrefs.GetInt("playerCoins", 0);
+            int coins = PlayerPrefs.GetInt("playerCoins", 0);
             for (int i = 0; i < 1000; i++) {
-                val++;
-                uiCoinText.text = val.ToString();
+                coins++;
+                uiCoinText.text = coins.ToString();
             }
-            PlayerPrefs.SetInt("playerCoins", val);
+            PlayerPrefs.SetInt("playerCoins", coins);
             complete = false;
         }
     }
@@ -117,9 +117,9 @@ public class fishPrawnUiManager : MonoBehaviour
         cmpltCoinText.text = PlayerPrefs.GetInt("playerCoins", 0).ToString();
         // levelUnlocker is capped at 20. A missing key reads as 0 and becomes 1.
         if (PlayerPrefs.GetInt("levelUnlocker") < 20) {
-            int val = PlayerPrefs.GetInt("levelUnlocker");
-            val++;
-            PlayerPrefs.SetInt("levelUnlocker", val);
+            int levelUnlockerVal = PlayerPrefs.GetInt("levelUnlocker");
+            levelUnlockerVal++;
+            PlayerPrefs.SetInt("levelUnlocker", levelUnlockerVal);
         }
     }
 
@@ -168,9 +168,9 @@ public class fishPrawnUiManager : MonoBehaviour
         // LoadScene takes effect after the current frame, so the level increment and OnlvlSelect
         // below still run in this scene.
         SceneManager.LoadScene("pizzaSlush");
-        int val = PlayerPrefs.GetInt("level");
-        val++;
-        lvlObj.OnlvlSelect(val);
+        int level = PlayerPrefs.GetInt("level");
+        level++;
+        lvlObj.OnlvlSelect(level);
     }
 
     public void onHome() {

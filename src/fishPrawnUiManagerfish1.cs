@@ -83,12 +83,12 @@ public class fishPrawnUiManagerfish1 : MonoBehaviour
         // clears complete so the award is paid only once.
         if (complete) {
             soundObj.playCoinSound();
-            int val = PlayerPrefs.GetInt("playerCoins", 0);
+            int coins = PlayerPrefs.GetInt("playerCoins", 0);
             for (int i = 0; i < 1000; i++) {
-                val++;
-                uiCoinText.text = val.ToString();
+                coins++;
+                uiCoinText.text = coins.ToString();
             }
-            PlayerPrefs.SetInt("playerCoins", val);
+            PlayerPrefs.SetInt("playerCoins", coins);
             complete = false;
         }
     }
@@ -115,9 +115,9 @@ public class fishPrawnUiManagerfish1 : MonoBehaviour
         cmpltCoinText.text = PlayerPrefs.GetInt("playerCoins", 0).ToString();
         // Unlock progress stops at 20. An absent key counts as 0.
         if (PlayerPrefs.GetInt("levelUnlocker") < 20) {
-            int val = PlayerPrefs.GetInt("levelUnlocker");
-            val++;
-            PlayerPrefs.SetInt("levelUnlocker", val);
+            int levelUnlockerVal = PlayerPrefs.GetInt("levelUnlocker");
+            levelUnlockerVal++;
+            PlayerPrefs.SetInt("levelUnlocker", levelUnlockerVal);
         }
     }
 
@@ -165,9 +165,9 @@ public class fishPrawnUiManagerfish1 : MonoBehaviour
         // The scene switch is deferred to the end of the frame, so the lines below still execute
         // here.
         SceneManager.LoadScene("KarahiKabab");
-        int val = PlayerPrefs.GetInt("level");
-        val++;
-        lvlObj.OnlvlSelect(val);
+        int level = PlayerPrefs.GetInt("level");
+        level++;
+        lvlObj.OnlvlSelect(level);
     }
 
     public void onHome() {

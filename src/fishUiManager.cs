@@ -74,15 +74,15 @@ public class fishUiManager : MonoBehaviour {
 		}
 		if(complete){
 			soundObj.playCoinSound();
-			int count = PlayerPrefs.GetInt ("playerCoins", 0);
+			int coins = PlayerPrefs.GetInt ("playerCoins", 0);
 			// The loop finishes within one frame, so only the final value is shown; the reward is
 			// a flat 1000 coins.
 			for (int i = 0; i < 1000; i++) {
-				count++;
-				uiCoinText.text = count.ToString ();
+				coins++;
+				uiCoinText.text = coins.ToString ();
 			}
 
-			PlayerPrefs.SetInt ("playerCoins", count);
+			PlayerPrefs.SetInt ("playerCoins", coins);
 			// Cleared so the reward is added only once.
 			complete = false;
 		}
@@ -106,9 +106,9 @@ public class fishUiManager : MonoBehaviour {
 		cmpltCoinText.text = PlayerPrefs.GetInt ("playerCoins", 0).ToString ();
 		// Unlock progress caps at 20; a missing key reads as 0.
 		if (PlayerPrefs.GetInt ("levelUnlocker") < 20) {
-			int val = PlayerPrefs.GetInt ("levelUnlocker");
-			val++;
-			PlayerPrefs.SetInt ("levelUnlocker",val);
+			int levelUnlockerVal = PlayerPrefs.GetInt ("levelUnlocker");
+			levelUnlockerVal++;
+			PlayerPrefs.SetInt ("levelUnlocker",levelUnlockerVal);
 		}
 	}
 	public void onFail(){
@@ -147,9 +147,9 @@ public class fishUiManager : MonoBehaviour {
 		// LoadScene takes effect on the next frame, so the level select below still runs in this
 		// scene.
 		SceneManager.LoadScene ("fishPrawn 1");
-		int val = PlayerPrefs.GetInt ("level");
-		val++;
-		lvlObj.OnlvlSelect (val);
+		int level = PlayerPrefs.GetInt ("level");
+		level++;
+		lvlObj.OnlvlSelect (level);
 	}
 	public void onHome(){
 		Time.timeScale = 1;

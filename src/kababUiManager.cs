@@ -78,12 +78,12 @@ public class kababUiManager : MonoBehaviour {
         // the loop runs within a single frame.
         if (complete) {
             soundObj.playCoinSound();
-            int val = PlayerPrefs.GetInt("playerCoins", 0);
+            int coins = PlayerPrefs.GetInt("playerCoins", 0);
             for (int i = 0; i < 1000; i++) {
-                val++;
-                uiCoinText.text = val.ToString();
+                coins++;
+                uiCoinText.text = coins.ToString();
             }
-            PlayerPrefs.SetInt("playerCoins", val);
+            PlayerPrefs.SetInt("playerCoins", coins);
             complete = false;
         }
     }
@@ -109,9 +109,9 @@ public class kababUiManager : MonoBehaviour {
         cmpltCoinText.text = PlayerPrefs.GetInt("playerCoins", 0).ToString();
         // levelUnlocker rises by one per completion up to 20.
         if (PlayerPrefs.GetInt("levelUnlocker") < 20) {
-            int val = PlayerPrefs.GetInt("levelUnlocker");
-            val++;
-            PlayerPrefs.SetInt("levelUnlocker", val);
+            int levelUnlockerVal = PlayerPrefs.GetInt("levelUnlocker");
+            levelUnlockerVal++;
+            PlayerPrefs.SetInt("levelUnlocker", levelUnlockerVal);
         }
     }
 
@@ -157,9 +157,9 @@ public class kababUiManager : MonoBehaviour {
         soundObj.playButtonSound();
         // The load is applied after this frame, so the level increment below still runs.
         SceneManager.LoadScene("ParwanMakingScene");
-        int val = PlayerPrefs.GetInt("level");
-        val++;
-        lvlObj.OnlvlSelect(val);
+        int level = PlayerPrefs.GetInt("level");
+        level++;
+        lvlObj.OnlvlSelect(level);
     }
 
     public void onHome() {

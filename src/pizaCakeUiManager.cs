@@ -140,10 +140,10 @@ public class pizaCakeUiManager : MonoBehaviour
         // level unlocking codes
         if (PlayerPrefs.GetInt("levelUnlocker") < 20)
         {
-            int no;
-            no = PlayerPrefs.GetInt("levelUnlocker");
-            no++;
-            PlayerPrefs.SetInt("levelUnlocker", no);
+            int levelUnlockerVal;
+            levelUnlockerVal = PlayerPrefs.GetInt("levelUnlocker");
+            levelUnlockerVal++;
+            PlayerPrefs.SetInt("levelUnlocker", levelUnlockerVal);
         }
     }
 

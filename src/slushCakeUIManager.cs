@@ -105,14 +105,14 @@ public class slushCakeUIManager : MonoBehaviour {
         {
             soundObj.playCoinSound();
 
-            int val = PlayerPrefs.GetInt("playerCoins", 0);
+            int coins = PlayerPrefs.GetInt("playerCoins", 0);
             // Only the final value shows, so the player simply gains 1000 coins in one frame.
             for (int i = 0; i < 1000; i++)
             {
-                val++;
-                uiCoinText.text = val.ToString();
+                coins++;
+                uiCoinText.text = coins.ToString();
             }
-            PlayerPrefs.SetInt("playerCoins", val);
+            PlayerPrefs.SetInt("playerCoins", coins);
             complete = false;
         }
     }
@@ -203,9 +203,9 @@ public class slushCakeUIManager : MonoBehaviour {
         // The level number is raised after the load request, which completes later, so lvlObj is
         // still this scene's object.
         SceneManager.LoadScene("cakeKarahiPrawn");
-        int i = PlayerPrefs.GetInt("level");
-        i++;
-        lvlObj.OnlvlSelect(i);
+        int level = PlayerPrefs.GetInt("level");
+        level++;
+        lvlObj.OnlvlSelect(level);
     }
     //Home Call
     public void onHome()

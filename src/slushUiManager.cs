@@ -110,15 +110,15 @@ public class slushUiManager : MonoBehaviour {
         {
             soundObj.playCoinSound();
 
-            int val = PlayerPrefs.GetInt("playerCoins", 0);
+            int coins = PlayerPrefs.GetInt("playerCoins", 0);
             // The loop runs without yielding, so only the last value shows; the net effect is a
             // flat 1000 coins, e.g. 250 saved becomes 1250.
             for (int i = 0; i < 1000; i++)
             {
-                val++;
-                uiCoinText.text = val.ToString();
+                coins++;
+                uiCoinText.text = coins.ToString();
             }
-            PlayerPrefs.SetInt("playerCoins", val);
+            PlayerPrefs.SetInt("playerCoins", coins);
             complete = false;
         }
     }
@@ -216,9 +216,9 @@ public class slushUiManager : MonoBehaviour {
         // OnlvlSelect runs after LoadScene is requested; the load completes later in the frame, so
         // this still runs on the current lvlObj.
         SceneManager.LoadScene("pizzaCake");
-        int i = PlayerPrefs.GetInt("level");
-        i++;
-        lvlObj.OnlvlSelect(i);
+        int level = PlayerPrefs.GetInt("level");
+        level++;
+        lvlObj.OnlvlSelect(level);
     }
     //Home Call
     public void onHome()

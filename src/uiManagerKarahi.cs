@@ -96,16 +96,16 @@ public class uiManagerKarahi : MonoBehaviour
         if (complete)
         {
             soundObj.playCoinSound();
-            int temp = PlayerPrefs.GetInt("playerCoins", 0);
+            int coins = PlayerPrefs.GetInt("playerCoins", 0);
             // The loop adds exactly 1000 coins within a single frame, so only the final total is
             // ever shown.
             for (int i = 0; i < 1000; i++)
             {
-                temp++;
-                uiCoinText.text = temp.ToString();
+                coins++;
+                uiCoinText.text = coins.ToString();
             }
 
-            PlayerPrefs.SetInt("playerCoins", temp);
+            PlayerPrefs.SetInt("playerCoins", coins);
             complete = false;
         }
     }
@@ -137,9 +137,9 @@ public class uiManagerKarahi : MonoBehaviour
         // Unlock progress stops at 20, which matches the number of levels.
         if (PlayerPrefs.GetInt("levelUnlocker") < 20)
         {
-            int val = PlayerPrefs.GetInt("levelUnlocker");
-            val++;
-            PlayerPrefs.SetInt("levelUnlocker", val);
+            int levelUnlockerVal = PlayerPrefs.GetInt("levelUnlocker");
+            levelUnlockerVal++;
+            PlayerPrefs.SetInt("levelUnlocker", levelUnlockerVal);
         }
     }
 
@@ -196,9 +196,9 @@ public class uiManagerKarahi : MonoBehaviour
         // OnlvlSelect loads a scene too, and the scene it loads for level+1 is the one that ends
         // up active.
         SceneManager.LoadScene("KababMakingScene");
-        int val = PlayerPrefs.GetInt("level");
-        val++;
-        lvlObj.OnlvlSelect(val);
+        int level = PlayerPrefs.GetInt("level");
+        level++;
+        lvlObj.OnlvlSelect(level);
     }
 
     public void onHome()
