@@ -68,27 +68,27 @@ public class collisionDetectionKarahi : MonoBehaviour
         // prevLoc is updated by the first matching check.
         if (inStay)
         {
-            Vector3 val = target.transform.position;
+            Vector3 currLoc = target.transform.position;
 
-            if (val.y > prevLoc.y)
+            if (currLoc.y > prevLoc.y)
             {
 
-                prevLoc = val;
+                prevLoc = currLoc;
                 timer = timer + 0.01f;
             }
-            if (val.y < prevLoc.y)
+            if (currLoc.y < prevLoc.y)
             {
-                prevLoc = val;
+                prevLoc = currLoc;
                 timer = timer + 0.01f;
             }
-            if (val.x > prevLoc.x)
+            if (currLoc.x > prevLoc.x)
             {
-                prevLoc = val;
+                prevLoc = currLoc;
                 timer = timer + 0.01f;
             }
-            if (val.x < prevLoc.x)
+            if (currLoc.x < prevLoc.x)
             {
-                prevLoc = val;
+                prevLoc = currLoc;
                 timer = timer + 0.01f;
             }
 

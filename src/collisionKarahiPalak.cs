@@ -57,27 +57,27 @@ public class collisionKarahiPalak : MonoBehaviour {
     }
 
     private void Update() {
-        // Each frame the spoon has moved in any direction while inside the pan adds 0.01 per
-        // changed axis. Past timeToBake of 3 that is at least 300 frames of stirring.
+        // Each frame the spoon has moved in any direction while inside the pan adds 0.01. Past
+        // timeToBake of 3 that is at least 300 frames of stirring.
         if (inStay) {
-            Vector3 v = target.transform.position;
-            // Up to two of these checks can add to timer in one frame, because prevLoc is updated
-            // before the x checks run.
-            if (v.y > prevLoc.y) {
-                prevLoc = v;
+            Vector3 currLoc = target.transform.position;
+            // Only one of these checks adds to timer in a frame: the first that matches sets prevLoc
+            // to currLoc, so the later ones compare equal.
+            if (currLoc.y > prevLoc.y) {
+                prevLoc = currLoc;
                 timer += .01f;
             }
-            if (v.y < prevLoc.y) {
-                prevLoc = v;
+            if (currLoc.y < prevLoc.y) {
+                prevLoc = currLoc;
                 timer += .01f;
             }
 
-            if (v.x > prevLoc.x) {
-                prevLoc = v;
+            if (currLoc.x > prevLoc.x) {
+                prevLoc = currLoc;
                 timer += .01f;
             }
-            if (v.x < prevLoc.x) {
-                prevLoc = v;
+            if (currLoc.x < prevLoc.x) {
+                prevLoc = currLoc;
                 timer += .01f;
             }
             if (timer > timeToBake)
