@@ -9,7 +9,7 @@ public class AspectRatioScript : MonoBehaviour
     void Start()
     {
         //set the main Camera view to the right size regardless of player platform
-        float constantAspect = ((float)Screen.width / (float)Screen.height);
+        float constantAspect = ((float)Screen.width / Screen.height);
        
         var scaleheight = constantAspect / targetAspect;
         Camera camera = GetComponent<Camera>();

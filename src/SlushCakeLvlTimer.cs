@@ -30,7 +30,7 @@ public class slushCakeLvlTimer : MonoBehaviour {
 
 	//Timer
 	IEnumerator StartTimer (float timeInSeconds) {
-		total = (float)timeInSeconds;
+		total = timeInSeconds;
 		// count is not reset, so a restart continues from where it stopped; with timeVal 0 the
 		// loop is skipped and the level fails at once.
 		while (count < total) {
