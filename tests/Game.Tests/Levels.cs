@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 /// <summary>
-/// The levels' frames (jobs.md section 4): each scene's UI manager, level timers and bake timer, built
+/// The levels' frames: each scene's UI manager, level timers and bake timer, built
 /// by the host when the scene loads, as the scene file would hold them.
 /// </summary>
 public class Level
