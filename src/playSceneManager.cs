@@ -9,7 +9,7 @@ public class playSceneManager : MonoBehaviour
     /// Looked up once in Start; every handler that plays a sound assumes a Sound_Main exists in the
     /// scene, or it throws.
     /// </summary>
-    Sound_Main sound_bj;
+    Sound_Main soundObj;
 
     /// <summary>
     /// Every entry needs both an Image and a Button component, since hideButtons and showButtons
@@ -41,7 +41,7 @@ public class playSceneManager : MonoBehaviour
     void Start()
     {
 
-        sound_bj = FindObjectOfType<Sound_Main>();
+        soundObj = FindObjectOfType<Sound_Main>();
 
 
 
@@ -65,12 +65,12 @@ public class playSceneManager : MonoBehaviour
 
     void onOptions()
     {
-        sound_bj.playButtonSound();
+        soundObj.playButtonSound();
     }
 
     void onCredits()
     {
-        sound_bj.playButtonSound();
+        soundObj.playButtonSound();
 
     }
 
@@ -104,7 +104,7 @@ public class playSceneManager : MonoBehaviour
 
     void onPlay()
     {
-        sound_bj.playButtonSound();
+        soundObj.playButtonSound();
         // Runs before the scene load, so it is called while the menu scene is still active.
         DorbeVan.ShowChartboost();
         SceneManager.LoadScene("seasonsScene");
@@ -116,21 +116,21 @@ public class playSceneManager : MonoBehaviour
     /// </summary>
     void onExit()
     {
-        sound_bj.playButtonSound();
+        soundObj.playButtonSound();
         exitPanel.SetActive(true);
         
     }
 
     void onExitYes()
     {
-        sound_bj.playButtonSound();
+        soundObj.playButtonSound();
 
         Application.Quit();
 
     }
     void onExitNo()
     {
-        sound_bj.playButtonSound();
+        soundObj.playButtonSound();
 
         exitPanel.SetActive(false);
         showButtons();

@@ -8,7 +8,7 @@ public class playSceneManager1 : MonoBehaviour
     /// <summary>
     /// Found once in Start; handlers that play a sound need a Sound_Main in the scene.
     /// </summary>
-    Sound_Main sound_bj;
+    Sound_Main soundObj;
 
     /// <summary>
     /// Each entry needs an Image and a Button component, or hideButtons and showButtons throw.
@@ -39,7 +39,7 @@ public class playSceneManager1 : MonoBehaviour
     void Start()
     {
 
-        sound_bj = FindObjectOfType<Sound_Main>();
+        soundObj = FindObjectOfType<Sound_Main>();
 
 
 
@@ -63,7 +63,7 @@ public class playSceneManager1 : MonoBehaviour
 
     void onCredits()
     {
-        sound_bj.playButtonSound();
+        soundObj.playButtonSound();
 
     }
 
@@ -94,7 +94,7 @@ public class playSceneManager1 : MonoBehaviour
 
     void onPlay()
     {
-        sound_bj.playButtonSound();
+        soundObj.playButtonSound();
         DorbeVan.ShowChartboost();
         SceneManager.LoadScene("seasonsScene");
     }
@@ -105,21 +105,21 @@ public class playSceneManager1 : MonoBehaviour
     /// </summary>
     void onExit()
     {
-        sound_bj.playButtonSound();
+        soundObj.playButtonSound();
         exitPanel.SetActive(true);
 
     }
 
     void onExitYes()
     {
-        sound_bj.playButtonSound();
+        soundObj.playButtonSound();
 
         Application.Quit();
 
     }
     void onExitNo()
     {
-        sound_bj.playButtonSound();
+        soundObj.playButtonSound();
 
         exitPanel.SetActive(false);
         showButtons();
